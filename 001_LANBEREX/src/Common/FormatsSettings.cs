@@ -1,0 +1,94 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using A2.Libs;
+using LANBEREX.Common;
+
+namespace LANBEREX.Common
+{
+	public class Formats
+	{
+		public static Newtonsoft.Json.JsonSerializerSettings GetJSONSettings()
+		{
+			var output = new Newtonsoft.Json.JsonSerializerSettings()
+			{
+				Culture = CultureInfo.InvariantCulture,
+				DateFormatString = "dd.MM.yyyy HH:mm:ss",
+				TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Objects
+			};
+			return output;
+		}
+	}
+
+
+	public class Settings
+	{
+		public static string ExecPath = "";
+
+		protected static string _connectionString = "";
+
+		public static string ConnectionString
+		{
+			get
+			{
+				if (String.IsNullOrEmpty(_connectionString))
+				{
+					_connectionString = ConfigurationManager.AppSettings["connectionString"];
+				}
+				return _connectionString;
+			}
+		}
+		protected static string _modelsServiceUrl = "";
+
+		public static string ModelsServiceUrl
+		{
+			get
+			{
+				if (String.IsNullOrEmpty(_modelsServiceUrl))
+				{
+					_modelsServiceUrl = ConfigurationManager.AppSettings["modelsServiceUrl"];
+				}
+				return _modelsServiceUrl;
+			}
+		}
+		protected static string _modelsServiceToken = "";
+
+		public static string ModelsServiceToken
+		{
+			get
+			{
+				if (String.IsNullOrEmpty(_modelsServiceToken))
+				{
+					_modelsServiceToken = ConfigurationManager.AppSettings["modelsServiceToken"];
+				}
+				return _modelsServiceToken;
+			}
+		}
+		protected static string _bufferFolder = "";
+
+		public static string BufferFolder
+		{
+			get
+			{
+				if (String.IsNullOrEmpty(_bufferFolder))
+				{
+					_bufferFolder = ConfigurationManager.AppSettings["bufferFolder"];
+				}
+				return _bufferFolder;
+			}
+		}
+		protected static string _imageServiceUrl = "";
+
+		public static string ImageServiceUrl
+		{
+			get
+			{
+				if (String.IsNullOrEmpty(_imageServiceUrl))
+				{
+					_imageServiceUrl = ConfigurationManager.AppSettings["imageServiceUrl"];
+				}
+				return _imageServiceUrl;
+			}
+		}
+	}
+}

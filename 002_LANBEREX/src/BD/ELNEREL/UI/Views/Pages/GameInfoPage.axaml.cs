@@ -1,0 +1,12 @@
+using BD.ELNEREL.UI.ViewModels;
+
+namespace BD.ELNEREL.UI.Views.Pages;
+
+public partial class GameInfoPage : ReactiveUserControl<GameInfoPageViewModel>
+{
+    public GameInfoPage()
+    {
+        // Loads GameInfoPage.axaml markup; without it the page stays empty.
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,19 @@
+using BD.Common.Security;
+using BD.SteamClient.Models;
+using BD.ELNEREL.UI.Views.Windows;
+using System.Collections.Immutable;
+
+namespace BD.ELNEREL.UI.ViewModels;
+
+/// <summary>
+/// Steam市场管理页面视图模型
+/// </summary>
+public sealed partial class SteamMarketManagePageViewModel : ViewModelBase
+{
+    /// <summary>
+    /// Holds no state or commands, so there is nothing to set up.
+    /// </summary>
+    public SteamMarketManagePageViewModel()
+    {
+    }
+}
