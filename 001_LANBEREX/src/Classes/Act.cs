@@ -34,10 +34,22 @@ namespace LANBEREX.Classes
 		public Act()
 		{ }
 
-		public Act(SqlDataReader reader)
+		public Act(System.Data.Common.DbDataReader reader)
 		{
 			try
 			{
+				Id = Convert.ToInt64(reader["Id"]);
+				ClientId = Convert.ToInt64(reader["ClientId"]);
+				UserId = Convert.ToInt64(reader["UserId"]);
+				DocKey = (Guid)reader["DocKey"];
+				CreationTime = Convert.ToDateTime(reader["CreationTime"]);
+				UpdateTime = Convert.ToDateTime(reader["UpdateTime"]);
+				CurrentStepNumber = Convert.ToInt32(reader["CurrentStepNumber"]);
+				MaxStepNumber = Convert.ToInt32(reader["MaxStepNumber"]);
+				Vin = reader["Vin"].ToString();
+				GosNumber = reader["GosNumber"].ToString();
+				AutoString = reader["AutoString"].ToString();
+				Steps = Newtonsoft.Json.JsonConvert.DeserializeObject<List<LANBEREX.Shared.Step>>(reader["Steps"].ToString(), LANBEREX.Common.Formats.GetJSONSettings()) ?? new List<LANBEREX.Shared.Step>();
 				_isLoaded = true;
 			}
 			catch (Exception ex)
