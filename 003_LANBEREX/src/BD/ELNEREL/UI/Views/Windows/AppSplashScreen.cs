@@ -1,6 +1,6 @@
 using LiveChartsCore.SkiaSharpView;
 
-namespace BD.ELNEREL.UI.Views.Windows;
+namespace LANBEREX.ELNEREL.UI.Views.Windows;
 
 /// <summary>
 /// App Splash Screen.
@@ -79,7 +79,7 @@ public sealed class AppSplashScreen : IFAApplicationSplashScreen
                     config.AddDarkTheme();
             }));
 
-            var mainWindow = IViewModelManager.Instance.CreateMainWindow();
+            var mainWindow = Avalonia.Threading.Dispatcher.UIThread.Invoke(IViewModelManager.Instance.CreateMainWindow);
 
             var s = Startup.Instance;
             // The view model is bound only after InitAsync finishes, so the main window never sees

@@ -1,4 +1,4 @@
-namespace BD.ELNEREL.UI.Views.Windows;
+namespace LANBEREX.ELNEREL.UI.Views.Windows;
 
 internal sealed class MainWindowTrayLifetime
 {

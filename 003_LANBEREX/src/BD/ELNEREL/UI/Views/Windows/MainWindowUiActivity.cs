@@ -1,4 +1,4 @@
-namespace BD.ELNEREL.UI.Views.Windows;
+namespace LANBEREX.ELNEREL.UI.Views.Windows;
 
 internal static class MainWindowUiActivity
 {

@@ -9,6 +9,7 @@ using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Media;
 using Avalonia.Media.Imaging;
 using Avalonia.Styling;
+using Avalonia.LogicalTree;
 using LANBEREX.ELNEREL.Enums;
 using LANBEREX.ELNEREL.Services;
 using LANBEREX.ELNEREL.Settings;
@@ -26,18 +27,17 @@ public partial class Settings_UI : UserControl
     /// <summary>
     /// 修改菜单名称按钮
     /// </summary>
-    public ICommand ChangeMenuHeaderCommand { get; } = ReactiveCommand.Create<TabItemViewModel>(static v =>
+    public ICommand ChangeMenuHeaderCommand { get; } = ReactiveCommand.CreateFromTask<TabItemViewModel>(static async v =>
     {
-        // Blocks the calling thread until the input dialog closes, so the command runs
-        // synchronously and the header is updated before it returns.
-        var result = MessageBoxWindow.InputAsync(
+        // Waits for the input dialog without blocking the UI thread; the header changes once it
+        // closes.
+        var result = await MessageBoxWindow.InputAsync(
             new MessageBoxWindowOptions()
             {
                 Message = ResourceService.Settings_UI_ChangeMenuHeader.Value,
                 InputBoxText = v.Header,
             },
-            MainWindow.Instance)
-            .GetAwaiter().GetResult();
+            MainWindow.Instance);
         // Cancel, or a blank or whitespace-only entry, leaves the existing header unchanged.
         if (result.Button == MessageBoxButtonOption.OK &&
             !string.IsNullOrWhiteSpace(result.InputText))
@@ -45,6 +45,95 @@ public partial class Settings_UI : UserControl
             v.Header = result.InputText;
         }
     });
+
+    public Settings_UI()
+    {
+        InitializeComponent();
+        this.FindControl<ListBox>("ColorListBox")!.ItemsSource = AccentColors;
+        // 选项在绑定之后才加入，此时再读一次绑定的选中项
+        foreach (var box in this.GetLogicalDescendants().Select(c => (c as FASettingsExpander)?.Footer ?? c).OfType<ComboBox>())
+            BindingOperations.GetBindingExpressionBase(box, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget();
+    }
+
+    /// <summary>
+    /// 可选的强调色
+    /// </summary>
+    static readonly Color[] AccentColors = new[]
+    {
+        "#FFB900", "#FF8C00", "#F7630C", "#CA5010", "#DA3B01", "#EF6950",
+        "#D13438", "#FF4343", "#E74856", "#E81123", "#EA005E", "#C30052",
+        "#E3008C", "#BF0077", "#C239B3", "#9A0089", "#0078D7", "#0063B1",
+        "#8E8CD8", "#6B69D6", "#8764B8", "#744DA9", "#B146C2", "#881798",
+        "#0099BC", "#2D7D9A", "#00B7C3", "#038387", "#00B294", "#018574",
+        "#00CC6A", "#10893E", "#7A7574", "#5D5A58", "#68768A", "#515C6B",
+        "#567C73", "#486860", "#498205", "#107C10", "#767676", "#4C4A48",
+        "#69797E", "#4A5459", "#647C64", "#525E54", "#847545", "#7E735F",
+    }.Select(Color.Parse).ToArray();
+
+    static Control BuildStartPageItem(TabItemViewModel tab, INameScope scope) => new TextBlock
+    {
+        [!TextBlock.TextProperty] = new Binding(nameof(TabItemViewModel.Header)),
+    };
+
+    static Control BuildThemeItem(AppTheme theme, INameScope scope)
+    {
+        var text = new TextBlock();
+        text.Bind(TextBlock.TextProperty, ResourceBinding(theme switch
+        {
+            AppTheme.Light => "AppTheme_Light",
+            AppTheme.Dark => "AppTheme_Dark",
+            _ => "AppTheme_FollowingSystem",
+        }));
+        return text;
+    }
+
+    static Panel BuildAccentColorItemsPanel() => new WrapPanel();
+
+    /// <summary>
+    /// 色块，选中时右上角显示勾选标记
+    /// </summary>
+    static Control BuildAccentColorItem(ListBoxItem item, INameScope scope)
+    {
+        var root = new Border
+        {
+            BorderThickness = new Thickness(2),
+            CornerRadius = StaticResource("ControlCornerRadius") as CornerRadius? ?? default,
+            Name = "Root",
+        };
+        root.Bind(Border.BackgroundProperty, item.GetObservable(ContentControl.ContentProperty)
+            .Select(c => c is Color color ? new SolidColorBrush(color) : null));
+        var check = new Border
+        {
+            Height = 20,
+            HorizontalAlignment = HorizontalAlignment.Right,
+            Margin = new Thickness(0, 2, 2, 0),
+            Name = "Check",
+            VerticalAlignment = VerticalAlignment.Top,
+            Width = 20,
+            Child = new FASymbolIcon { FontSize = 18, Symbol = FASymbol.Checkmark },
+        };
+        check.Bind(Border.BackgroundProperty, new DynamicResourceExtension("FocusStrokeColorOuter"));
+        check.Child.Bind(TemplatedControl.ForegroundProperty, new DynamicResourceExtension("SystemAccentColor"));
+        return new Panel { Children = { root, check } };
+    }
+
+    static Control BuildLanguageItem(KeyValuePair<string, string> language, INameScope scope)
+        => new TextBlock { Text = language.Value };
+
+    static Control BuildFontItem(KeyValuePair<string, string> font, INameScope scope)
+        => new TextBlock { FontFamily = new FontFamily(font.Value), Text = font.Key };
+
+    /// <summary>
+    /// 菜单排序中的一行，右键菜单可重命名
+    /// </summary>
+    Control BuildMenuOrderItem(TabItemViewModel tab, INameScope scope)
+    {
+        var item = (ListBoxItem)XamlClosure_52.Build_7(null!);
+        var rename = new MenuItem { Command = ChangeMenuHeaderCommand, CommandParameter = tab };
+        rename.Bind(MenuItem.HeaderProperty, ResourceBinding("Rename"));
+        item.ContextMenu = new ContextMenu { Items = { rename } };
+        return item;
+    }
 
     /// <summary>
     /// 初始化界面布局

@@ -1,0 +1,17 @@
+global using System.Collections.ObjectModel;
+global using System.Reactive.Linq;
+global using System.Windows.Input;
+global using Avalonia;
+global using Avalonia.Controls;
+global using Avalonia.Input;
+global using Avalonia.Media;
+global using Avalonia.Threading;
+global using FluentAvalonia.UI.Windowing;
+global using LiveChartsCore;
+global using ReactiveUI;
+global using LANBEREX.ELNEREL.Enums;
+global using LANBEREX.ELNEREL.Services;
+global using LANBEREX.ELNEREL.UI;
+global using LANBEREX.ELNEREL.UI.ViewModels;
+global using LANBEREX.ELNEREL.UI.ViewModels.Abstractions;
+global using LANBEREX.ELNEREL.UI.Views.Windows;

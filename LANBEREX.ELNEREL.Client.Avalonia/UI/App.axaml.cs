@@ -1,0 +1,61 @@
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml;
+using Avalonia.Styling;
+using FluentAvalonia.Styling;
+
+namespace LANBEREX.ELNEREL.UI;
+
+/// <summary>
+/// 应用程序
+/// </summary>
+public partial class App : Application, IApplication
+{
+    public static App Instance => (App)Current!;
+
+    /// <summary>
+    /// 当前应用的主题
+    /// </summary>
+    public AppTheme Theme
+    {
+        get;
+        set
+        {
+            field = value;
+            RequestedThemeVariant = value switch
+            {
+                AppTheme.Light => ThemeVariant.Light,
+                AppTheme.Dark => ThemeVariant.Dark,
+                _ => ThemeVariant.Default,
+            };
+        }
+    }
+
+    public override void Initialize() => AvaloniaXamlLoader.Load(this);
+
+    public override void OnFrameworkInitializationCompleted()
+    {
+        if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
+            desktop.MainWindow = IViewModelManager.Instance.CreateMainWindow();
+        base.OnFrameworkInitializationCompleted();
+    }
+
+    /// <summary>
+    /// 使用系统强调色，或自定义的颜色
+    /// </summary>
+    public void SetThemeAccent(bool useSystemThemeAccent, string? color)
+    {
+        Styles.OfType<FluentAvaloniaTheme>().First().CustomAccentColor =
+            useSystemThemeAccent || !Color.TryParse(color, out var c) ? null : c;
+    }
+
+    /// <summary>
+    /// 界面字体，空为主题的默认字体
+    /// </summary>
+    public void SetFont(string? fontName)
+    {
+        if (string.IsNullOrEmpty(fontName))
+            Resources.Remove("ContentControlThemeFontFamily");
+        else
+            Resources["ContentControlThemeFontFamily"] = new FontFamily(fontName);
+    }
+}

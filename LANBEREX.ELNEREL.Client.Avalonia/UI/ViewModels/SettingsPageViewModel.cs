@@ -1,0 +1,57 @@
+using Avalonia.Platform.Storage;
+using LANBEREX.ELNEREL.Settings;
+
+namespace LANBEREX.ELNEREL.UI.ViewModels;
+
+/// <summary>
+/// 设置页
+/// </summary>
+public sealed class SettingsPageViewModel : ViewModelBase
+{
+    /// <summary>
+    /// 启动时打开的页面
+    /// </summary>
+    public TabItemViewModel? SelectedStartPage
+    {
+        get => IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault(t => t.Name == UISettings.StartDefaultPageName.Value);
+        set
+        {
+            UISettings.StartDefaultPageName.Value = value?.Name;
+            this.RaisePropertyChanged();
+        }
+    }
+
+    public KeyValuePair<string, string> SelectLanguage
+    {
+        get => ResourceService.Languages.FirstOrDefault(l => l.Key == UISettings.Language.Value);
+        set
+        {
+            UISettings.Language.Value = value.Key;
+            this.RaisePropertyChanged();
+        }
+    }
+
+    public KeyValuePair<string, string> SelectFont
+    {
+        get => ResourceService.Fonts.FirstOrDefault(f => f.Value == UISettings.FontName.Value);
+        set
+        {
+            UISettings.FontName.Value = value.Value;
+            this.RaisePropertyChanged();
+        }
+    }
+
+    /// <summary>
+    /// 选择自定义背景图片
+    /// </summary>
+    public ICommand SelectImageCommand { get; } = ReactiveCommand.CreateFromTask(async () =>
+    {
+        var files = await MainWindow.Instance!.StorageProvider.OpenFilePickerAsync(new()
+        {
+            AllowMultiple = false,
+            FileTypeFilter = [FilePickerFileTypes.ImageAll],
+        });
+        if (files.Count > 0 && files[0].TryGetLocalPath() is { } path)
+            UISettings.WindowBackgroundCustomImagePath.Value = path;
+    });
+}
