@@ -89,6 +89,8 @@ public class MainWindowTests
         window.Position = new PixelPoint(30, 40);
         window.Width = 900;
         window.Height = 650;
+        frame.Navigate(typeof(SettingsPage));
+        frame.BackStack.Clear();
         frame.Navigate(typeof(TestPage));
         frame.Navigate(typeof(SettingsPage));
         frame.GoBack();

@@ -23,7 +23,7 @@ public sealed class MainWindowViewModel : ViewModelBase
     {
         TabItems.CollectionChanged += OnTabItemsChanged;
         foreach (var tab in TabItems)
-            tab.WhenAnyValue(x => x.Header).Skip(1).Subscribe(_ => SaveHeader(tab));
+            WatchHeader(tab);
         ResourceService.Current.WhenAnyValue(x => x.Res).Skip(1).Subscribe(_ => ApplyMenuSettings());
     }
 
@@ -48,8 +48,14 @@ public sealed class MainWindowViewModel : ViewModelBase
         }
     }
 
+    void WatchHeader(TabItemViewModel tab)
+        => tab.WhenAnyValue(x => x.Header).Skip(1).Subscribe(_ => SaveHeader(tab));
+
     void OnTabItemsChanged(object? sender, NotifyCollectionChangedEventArgs e)
     {
+        if (e.Action == NotifyCollectionChangedAction.Add)
+            foreach (TabItemViewModel tab in e.NewItems!)
+                WatchHeader(tab);
         if (!applying)
             UISettings.MenuOrder.Value = TabItems.Select(t => t.Name).ToArray();
     }
