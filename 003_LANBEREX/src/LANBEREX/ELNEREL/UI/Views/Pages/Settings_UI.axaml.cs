@@ -131,7 +131,7 @@ public partial class Settings_UI : UserControl
         var item = (ListBoxItem)XamlClosure_52.Build_7(null!);
         var rename = new MenuItem { Command = ChangeMenuHeaderCommand, CommandParameter = tab };
         rename.Bind(MenuItem.HeaderProperty, ResourceBinding("Rename"));
-        item.ContextMenu = new ContextMenu { Items = { rename } };
+        item.ContextFlyout = new MenuFlyout { Items = { rename } };
         return item;
     }
 
