@@ -104,6 +104,9 @@ public sealed class MainWindow : FAAppWindow
         {
             if (Instance == this)
                 Instance = null;
+            // Closed by the user with no tray to come back from: the program ends.
+            if (trayState is null && !(Startup.Instance.HasTrayIcon && GeneralSettings.TrayIcon.Value))
+                (Application.Current?.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.Shutdown();
         };
     }
 
