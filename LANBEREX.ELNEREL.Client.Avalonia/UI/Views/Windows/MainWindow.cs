@@ -125,8 +125,12 @@ public sealed class MainWindow : FAAppWindow
         var image = new Image();
         image.Bind(IsVisibleProperty, UISettings.WindowBackgroundCustomImage.WhenAnyValue(x => x.Value));
         image.Bind(OpacityProperty, UISettings.WindowBackgroundCustomImageOpacity.WhenAnyValue(x => x.Value));
-        image.Bind(Image.StretchProperty, UISettings.WindowBackgroundCustomImageStretch.WhenAnyValue(x => x.Value)
-            .Select(s => Enum.Parse<Stretch>(s.ToString())));
+        image.Bind(Image.StretchProperty, new Binding("Value")
+        {
+            Source = UISettings.WindowBackgroundCustomImageStretch,
+            Converter = Application.Current!.FindResource("EnumConverter") as Avalonia.Data.Converters.IValueConverter,
+            ConverterParameter = typeof(Stretch),
+        });
         image.Bind(Image.SourceProperty, new Binding("Value")
         {
             Source = UISettings.WindowBackgroundCustomImagePath,
