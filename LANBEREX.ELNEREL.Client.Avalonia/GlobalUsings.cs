@@ -4,6 +4,7 @@ global using System.Windows.Input;
 global using Avalonia;
 global using Avalonia.Controls;
 global using Avalonia.Input;
+global using Avalonia.Interactivity;
 global using Avalonia.Media;
 global using Avalonia.Threading;
 global using FluentAvalonia.UI.Windowing;

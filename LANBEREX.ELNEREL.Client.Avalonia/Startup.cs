@@ -32,6 +32,9 @@ public sealed class Startup
     {
         GeneralSettings.Load();
         UISettings.Load();
+        ProxySettings.Load();
+        AcceleratorSettings.Load();
+        AccelerateProjectService.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>

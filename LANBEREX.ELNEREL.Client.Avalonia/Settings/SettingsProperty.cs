@@ -33,6 +33,11 @@ public sealed class SettingsProperty<TValue> : ReactiveObject, SettingsFile.IPro
         }
     }
 
+    /// <summary>
+    /// 恢复默认值
+    /// </summary>
+    public void Reset() => Value = defaultValue;
+
     void SettingsFile.IProperty.Read(JsonObject json)
         => Value = json[Name] is { } node ? node.Deserialize<TValue>(SettingsFile.JsonOptions)! : defaultValue;
 
@@ -50,6 +55,8 @@ public sealed class SettingsFile(string name)
         void Read(JsonObject json);
 
         void Write(JsonObject json);
+
+        void Reset();
     }
 
     internal static readonly JsonSerializerOptions JsonOptions = new() { WriteIndented = true };
@@ -82,6 +89,15 @@ public sealed class SettingsFile(string name)
         {
             loading = false;
         }
+    }
+
+    /// <summary>
+    /// 全部设置项恢复默认值
+    /// </summary>
+    public void Reset()
+    {
+        foreach (var property in properties)
+            property.Reset();
     }
 
     internal void Save()

@@ -23,6 +23,11 @@ public sealed class MessageBoxWindowOptions
     /// 输入框的初始文本
     /// </summary>
     public string? InputBoxText { get; init; }
+
+    /// <summary>
+    /// 代替输入框显示的内容
+    /// </summary>
+    public Control? Content { get; init; }
 }
 
 /// <summary>
@@ -51,7 +56,7 @@ public sealed class MessageBoxWindow : Window
             Children =
             {
                 new TextBlock { Text = options.Message },
-                input,
+                options.Content ?? input,
                 new StackPanel
                 {
                     Orientation = Orientation.Horizontal,

@@ -10,13 +10,13 @@ using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Media;
 using Avalonia.Media.Imaging;
 using Avalonia.Styling;
-using BD.ELNEREL.Models;
-using BD.ELNEREL.UI.ViewModels;
+using LANBEREX.ELNEREL.Models;
+using LANBEREX.ELNEREL.UI.ViewModels;
 using FASettingsExpander = FluentAvalonia.UI.Controls.FASettingsExpander;
 using FASettingsExpanderItem = FluentAvalonia.UI.Controls.FASettingsExpanderItem;
-using Image2 = BD.Avalonia8.Image2.Image2;
+using Image2 = LANBEREX.Avalonia8.Image2.Image2;
 
-namespace BD.ELNEREL.UI.Views.Pages;
+namespace LANBEREX.ELNEREL.UI.Views.Pages;
 
 public partial class AcceleratorPage : PageBase<AcceleratorPageViewModel>
 {
@@ -61,8 +61,8 @@ public partial class AcceleratorPage : PageBase<AcceleratorPageViewModel>
 
             var enableCheckBox = new CheckBox();
             header.Children.Add(enableCheckBox);
-            // TwoWay writes the toggle state back to IsEnable.
-            enableCheckBox.Bind(ToggleButton.IsCheckedProperty, new Binding("IsEnable", BindingMode.TwoWay));
+            // IsChecked binds TwoWay by default, writing the toggle state back to IsEnable.
+            enableCheckBox.Bind(ToggleButton.IsCheckedProperty, new Binding("IsEnable"));
 
             var icon = new Image2
             {
@@ -121,7 +121,7 @@ public partial class AcceleratorPage : PageBase<AcceleratorPageViewModel>
             };
             dockPanel.Children.Add(enableCheckBox);
             DockPanel.SetDock(enableCheckBox, Dock.Left);
-            enableCheckBox.Bind(ToggleButton.IsCheckedProperty, new Binding("IsEnable", BindingMode.TwoWay));
+            enableCheckBox.Bind(ToggleButton.IsCheckedProperty, new Binding("IsEnable"));
 
             var nameBlock = new TextBlock
             {
