@@ -38,7 +38,7 @@ public sealed class Startup
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>
-    /// 应用界面设置，并在设置变更时再次应用
+    /// 应用界面设置，并在设置变更时再次应用；设置了程序启动时开始加速的，启动加速
     /// </summary>
     public void InitSettingSubscribe()
     {
@@ -52,5 +52,8 @@ public sealed class Startup
         UISettings.FontName.WhenAnyValue(x => x.Value)
             .Subscribe(App.Instance.SetFont);
         IViewModelManager.Instance.MainWindow.ApplyMenuSettings();
+        if (ProxySettings.ProgramStartupRunProxy.Value)
+            Observable.FromAsync(ProxyService.Current.StartProxyAsync).Where(r => !r)
+                .Subscribe(r => Log.Error(nameof(ProxyService), null, $"启动加速失败（{r.Code}）{r.Exception}"));
     }
 }

@@ -1,7 +1,7 @@
 using System;
-using BD.ELNEREL.Models;
+using LANBEREX.ELNEREL.Models;
 
-namespace BD.ELNEREL.Services;
+namespace LANBEREX.ELNEREL.Services;
 
 /// <summary>
 /// 对 <see cref="IReverseProxyService"/> 提供方法扩展
@@ -37,10 +37,10 @@ public static class ReverseProxyServiceExtensions
 /// </summary>
 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 [global::System.CodeDom.Compiler.GeneratedCode("dotnetCampus.Ipc.Analyzers", "1.0.0+f95e3481dc8edf62a68d8816b2d2e9a7e498b386")]
-internal sealed class __ICertificateManagerIpcJoint : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcJoint<global::BD.ELNEREL.Services.ICertificateManager>
+internal sealed class __ICertificateManagerIpcJoint : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcJoint<global::LANBEREX.ELNEREL.Services.ICertificateManager>
 {
     /// <inheritdoc />
-    protected override void MatchMembers(global::BD.ELNEREL.Services.ICertificateManager real)
+    protected override void MatchMembers(global::LANBEREX.ELNEREL.Services.ICertificateManager real)
     {
         // Property values are read from the real instance on each request and wrapped in Garm for
         // transport; nothing is cached here.
@@ -74,20 +74,20 @@ internal sealed class __ICertificateManagerIpcJoint : global::dotnetCampus.Ipc.C
             17200143270960907698UL,
             action: () => real.TrustRootCertificate()
         );
-        MatchMethod<global::BD.ELNEREL.Services.StartProxyResultCode>
+        MatchMethod<global::LANBEREX.ELNEREL.Services.StartProxyResultCode>
         (
             3571289541322167598UL,
-            func: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::BD.ELNEREL.Services.StartProxyResultCode>(real.TrustRootCertificateWithResult())
+            func: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::LANBEREX.ELNEREL.Services.StartProxyResultCode>(real.TrustRootCertificateWithResult())
         );
         MatchMethod<bool>
         (
             4416441706270252024UL,
             func: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<bool>(real.SetupRootCertificate())
         );
-        MatchMethod<global::BD.ELNEREL.Services.StartProxyResultCode>
+        MatchMethod<global::LANBEREX.ELNEREL.Services.StartProxyResultCode>
         (
             9800309657021154294UL,
-            func: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::BD.ELNEREL.Services.StartProxyResultCode>(real.SetupRootCertificateWithResult())
+            func: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::LANBEREX.ELNEREL.Services.StartProxyResultCode>(real.SetupRootCertificateWithResult())
         );
         MatchMethod<bool>
         (
@@ -123,10 +123,10 @@ internal sealed class __ICertificateManagerIpcJoint : global::dotnetCampus.Ipc.C
 /// </summary>
 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 [global::System.CodeDom.Compiler.GeneratedCode("dotnetCampus.Ipc.Analyzers", "1.0.0+f95e3481dc8edf62a68d8816b2d2e9a7e498b386")]
-internal sealed class __IReverseProxyServiceIpcJoint : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcJoint<global::BD.ELNEREL.Services.IReverseProxyService>
+internal sealed class __IReverseProxyServiceIpcJoint : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcJoint<global::LANBEREX.ELNEREL.Services.IReverseProxyService>
 {
     /// <inheritdoc />
-    protected override void MatchMembers(global::BD.ELNEREL.Services.IReverseProxyService real)
+    protected override void MatchMembers(global::LANBEREX.ELNEREL.Services.IReverseProxyService real)
     {
         // Disposing the proxy on the calling side lands here and disposes the real service.
         MatchMethod
@@ -141,11 +141,11 @@ internal sealed class __IReverseProxyServiceIpcJoint : global::dotnetCampus.Ipc.
         );
         // Scripts uses two ids: 147104095593672686 for the getter and 15152414066510256599 for the
         // setter, matching GetValueAsync and SetValueAsync in the proxy below.
-        MatchProperty<global::System.Collections.Generic.IReadOnlyCollection<global::BD.ELNEREL.Models.ScriptIPCDTO>>
+        MatchProperty<global::System.Collections.Generic.IReadOnlyCollection<global::LANBEREX.ELNEREL.Models.ScriptIPCDTO>>
         (
             147104095593672686UL,
             15152414066510256599UL,
-            getter: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::System.Collections.Generic.IReadOnlyCollection<global::BD.ELNEREL.Models.ScriptIPCDTO>>(real.Scripts),
+            getter: () => new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::System.Collections.Generic.IReadOnlyCollection<global::LANBEREX.ELNEREL.Models.ScriptIPCDTO>>(real.Scripts),
             setter: value => real.Scripts = value
         );
         // The lambda awaits StartProxyAsync, so the reply carries the StartProxyResult only once
@@ -153,13 +153,13 @@ internal sealed class __IReverseProxyServiceIpcJoint : global::dotnetCampus.Ipc.
         MatchMethod
         <
             byte[],
-            global::BD.ELNEREL.Services.StartProxyResult
+            global::LANBEREX.ELNEREL.Services.StartProxyResult
         >
         (
             14087732291653245083UL,
             func: async (p0) => {
                 var result = await real.StartProxyAsync(p0);
-                return new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::BD.ELNEREL.Services.StartProxyResult>(result);
+                return new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::LANBEREX.ELNEREL.Services.StartProxyResult>(result);
             }
         );
         MatchMethod
@@ -200,7 +200,7 @@ internal sealed class __IReverseProxyServiceIpcJoint : global::dotnetCampus.Ipc.
 /// </summary>
 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 [global::System.CodeDom.Compiler.GeneratedCode("dotnetCampus.Ipc.Analyzers", "1.0.0+f95e3481dc8edf62a68d8816b2d2e9a7e498b386")]
-internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcProxy<global::BD.ELNEREL.Services.IReverseProxyService>, global::BD.ELNEREL.Services.IReverseProxyService, global::System.IDisposable
+internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcProxy<global::LANBEREX.ELNEREL.Services.IReverseProxyService>, global::LANBEREX.ELNEREL.Services.IReverseProxyService, global::System.IDisposable
 {
     /// <summary>
     /// Disposing this proxy sends Dispose to the service in the other process; nothing local is
@@ -217,7 +217,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
         );
     }
 
-    bool global::BD.ELNEREL.Services.IReverseProxyService.ProxyRunning
+    bool global::LANBEREX.ELNEREL.Services.IReverseProxyService.ProxyRunning
     {
         // Synchronous members block the calling thread on Result until the reply arrives or the
         // call times out.
@@ -228,9 +228,9 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
             ).Result;
     }
 
-    global::System.Collections.Generic.IReadOnlyCollection<global::BD.ELNEREL.Models.ScriptIPCDTO> global::BD.ELNEREL.Services.IReverseProxyService.Scripts
+    global::System.Collections.Generic.IReadOnlyCollection<global::LANBEREX.ELNEREL.Models.ScriptIPCDTO> global::LANBEREX.ELNEREL.Services.IReverseProxyService.Scripts
     {
-        get => GetValueAsync<global::System.Collections.Generic.IReadOnlyCollection<global::BD.ELNEREL.Models.ScriptIPCDTO>>(
+        get => GetValueAsync<global::System.Collections.Generic.IReadOnlyCollection<global::LANBEREX.ELNEREL.Models.ScriptIPCDTO>>(
                 147104095593672686UL,
                 new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcProxy.IpcMemberInfo { Timeout = 8000, IgnoresIpcException = false },
                 "Scripts"
@@ -239,7 +239,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
         set => SetValueAsync
             (
                 15152414066510256599UL,
-                new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::System.Collections.Generic.IReadOnlyCollection<global::BD.ELNEREL.Models.ScriptIPCDTO>>(value),
+                new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<global::System.Collections.Generic.IReadOnlyCollection<global::LANBEREX.ELNEREL.Models.ScriptIPCDTO>>(value),
                 new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.GeneratedIpcProxy.IpcMemberInfo { Timeout = 8000, IgnoresIpcException = false },
                 "Scripts"
             ).Wait();
@@ -248,8 +248,8 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
     /// <summary>
     /// Settings are passed as bytes, so the caller serializes them before this call.
     /// </summary>
-    global::System.Threading.Tasks.Task<global::BD.ELNEREL.Services.StartProxyResult> global::BD.ELNEREL.Services.IReverseProxyService.StartProxyAsync(byte[] reverseProxySettings)
-        => CallMethodAsync<global::BD.ELNEREL.Services.StartProxyResult>
+    global::System.Threading.Tasks.Task<global::LANBEREX.ELNEREL.Services.StartProxyResult> global::LANBEREX.ELNEREL.Services.IReverseProxyService.StartProxyAsync(byte[] reverseProxySettings)
+        => CallMethodAsync<global::LANBEREX.ELNEREL.Services.StartProxyResult>
         (
             14087732291653245083UL,
             new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.IGarmObject[] { new global::dotnetCampus.Ipc.CompilerServices.GeneratedProxies.Garm<byte[]>(reverseProxySettings) },
@@ -257,7 +257,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
             "StartProxyAsync"
         );
 
-    void global::BD.ELNEREL.Services.IReverseProxyService.Exit()
+    void global::LANBEREX.ELNEREL.Services.IReverseProxyService.Exit()
     {
         CallMethod
         (
@@ -268,7 +268,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
         );
     }
 
-    global::System.Threading.Tasks.Task global::BD.ELNEREL.Services.IReverseProxyService.StopProxyAsync()
+    global::System.Threading.Tasks.Task global::LANBEREX.ELNEREL.Services.IReverseProxyService.StopProxyAsync()
         => CallMethodAsync
         (
             17168174906979657843UL,
@@ -277,7 +277,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
             "StopProxyAsync"
         );
 
-    bool global::BD.ELNEREL.Services.IReverseProxyService.WirtePemCertificateToGoGSteamPlugins()
+    bool global::LANBEREX.ELNEREL.Services.IReverseProxyService.WirtePemCertificateToGoGSteamPlugins()
     {
         return CallMethod<bool>
         (
@@ -292,7 +292,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
     /// GetFlowStatistics in ReverseProxyServiceExtensions checks this result for null before
     /// decoding it.
     /// </summary>
-    byte[] global::BD.ELNEREL.Services.IReverseProxyService.GetFlowStatistics_Bytes()
+    byte[] global::LANBEREX.ELNEREL.Services.IReverseProxyService.GetFlowStatistics_Bytes()
     {
         return CallMethod<byte[]>
         (
@@ -303,7 +303,7 @@ internal sealed class __IReverseProxyServiceIpcProxy : global::dotnetCampus.Ipc.
         ).Result;
     }
 
-    string global::BD.ELNEREL.Services.IReverseProxyService.GetLogAllMessage()
+    string global::LANBEREX.ELNEREL.Services.IReverseProxyService.GetLogAllMessage()
     {
         return CallMethod<string>
         (

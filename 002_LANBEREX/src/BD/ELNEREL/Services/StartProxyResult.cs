@@ -1,6 +1,6 @@
 using System;
 
-namespace BD.ELNEREL.Services;
+namespace LANBEREX.ELNEREL.Services;
 
 /// <summary>
 /// 启动加速代理服务返回结果，它实际上是一个Exception，当启动成功返回null

@@ -1,4 +1,4 @@
-namespace BD.ELNEREL.UI.Views.Pages;
+namespace LANBEREX.ELNEREL.UI.Views.Pages;
 
 /// <summary>
 /// 运行状态/代理服务

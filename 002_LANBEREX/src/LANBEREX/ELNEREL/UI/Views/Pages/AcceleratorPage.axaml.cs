@@ -37,6 +37,7 @@ public partial class AcceleratorPage : PageBase<LANBEREX.ELNEREL.UI.ViewModels.A
         rootPanel.Children.Add(groups);
         rootPanel.Children.Add(new ProxySettingsPage { DataContext = new ProxySettingsWindowViewModel() });
         Content = new ScrollViewer { Content = rootPanel };
+        AddProxyService(rootPanel);
     }
 
     /// <summary>
