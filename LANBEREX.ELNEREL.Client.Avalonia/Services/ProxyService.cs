@@ -94,14 +94,20 @@ public sealed class ProxyService : ReactiveObject
     /// </summary>
     public async Task StopProxyAsync()
     {
-        if (ReverseProxy is { } proxy && connection?.Completion.IsCompleted == false)
-            ProxyRunning = await Task.Run(async () =>
-            {
-                await proxy.StopProxyAsync();
-                return proxy.ProxyRunning;
-            });
-        else
+        try
+        {
+            if (ReverseProxy is { } proxy)
+                ProxyRunning = await Task.Run(async () =>
+                {
+                    await proxy.StopProxyAsync();
+                    return proxy.ProxyRunning;
+                });
+        }
+        catch (IOException)
+        {
+            // 加速进程已结束
             ProxyRunning = false;
+        }
         proxyScripts.OnNext([]);
     }
 

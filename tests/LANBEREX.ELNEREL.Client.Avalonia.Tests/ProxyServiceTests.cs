@@ -6,6 +6,7 @@ using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
 using Avalonia.VisualTree;
+using dotnetCampus.Ipc;
 using FluentAvalonia.UI.Controls;
 using LANBEREX.ELNEREL;
 using LANBEREX.ELNEREL.Enums;
@@ -148,6 +149,33 @@ public class ProxyServiceTests
     }
 
     [AvaloniaFact]
+    public async Task AProcessThatHasEndedIsStartedAgainByTheNextStart()
+    {
+        await StartedAsync();
+        var ended = Proxy.ReverseProxy!;
+        ended.Exit();
+        await Started.Until(() =>
+        {
+            try
+            {
+                return !ended.ProxyRunning;
+            }
+            catch (AggregateException e) when (e.InnerException is IOException)
+            {
+                return true;
+            }
+        });
+        await Proxy.StopProxyAsync();
+        Assert.False(Proxy.ProxyRunning);
+
+        await StartedAsync();
+        Assert.NotSame(ended, Proxy.ReverseProxy);
+        Assert.True(Proxy.ReverseProxy!.ProxyRunning);
+        await Proxy.StopProxyAsync();
+        ProxySettings.Reset();
+    }
+
+    [AvaloniaFact]
     public async Task FlowStatisticsCountTheBytesThroughTheListeningPortAndAreNullBeforeAny()
     {
         await StartedAsync();
@@ -196,6 +224,8 @@ public class ProxyServiceTests
         Assert.Null(certificates.RootCertificatePackable);
         Assert.False(File.Exists(certificates.CerFilePath));
         Assert.Empty(File.ReadAllLines(store));
+        // What fails in the process comes back as the caller's exception.
+        Assert.Contains("没有根证书", Assert.Throws<IpcRemoteException>(certificates.TrustRootCertificate).Message);
 
         Assert.True(certificates.GenerateCertificate());
         Assert.Null(certificates.GenerateCertificate());
