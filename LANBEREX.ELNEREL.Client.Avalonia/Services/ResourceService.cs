@@ -28,11 +28,11 @@ public sealed class ResourceService : ReactiveObject
     ];
 
     /// <summary>
-    /// 本机字体（显示名称 → 字体名称）
+    /// 默认字体（字体名称为空）与本机字体（显示名称 → 字体名称）
     /// </summary>
     public static KeyValuePair<string, string>[] Fonts => field ??= FontManager.Current.SystemFonts
         .Select(f => f.Name).Distinct().Order()
-        .Select(n => new KeyValuePair<string, string>(n, n)).ToArray();
+        .Select(n => new KeyValuePair<string, string>(n, n)).Prepend(new(Strings.Settings_UI_DefaultFont, "")).ToArray();
 
     public static ResourceString Settings_UI_ChangeMenuHeader { get; } = new(nameof(Strings.Settings_UI_ChangeMenuHeader));
 

@@ -53,8 +53,15 @@ public class SettingsPageTests
     {
         var (window, page) = await SettingsTabAsync();
         var box = (ComboBox)Row(page, Strings.Settings_UI_StartDefaultPage).Footer!;
+        // None chosen yet: the combo shows the first tab, the page that opened.
+        Assert.Same(Tabs[0], box.SelectedItem);
 
-        box.SelectedItem = Tabs.Single(t => t.Name == "Test");
+        var test = Tabs.Single(t => t.Name == "Test");
+        box.SelectedItem = test;
+        // The menu's tabs move when the language changes: the choice stays.
+        UISettings.Language.Value = "en";
+        UISettings.Language.Value = "zh-Hans";
+        await Started.Until(() => box.SelectedItem == test);
         await Startup.Instance.InitAsync(default);
         window.SetStartDefaultPageName();
 
@@ -147,11 +154,18 @@ public class SettingsPageTests
         var (_, page) = await SettingsTabAsync();
         var box = (ComboBox)Row(page, Strings.Settings_UI_Font).Footer!;
         var font = Assert.IsType<KeyValuePair<string, string>>(box.Items[^1]);
+        var themeFont = new KeyValuePair<string, string>(Strings.Settings_UI_DefaultFont, "");
+        Assert.Equal(themeFont, box.SelectedItem);
 
         box.SelectedItem = font;
 
         Assert.Equal(font.Value, UISettings.FontName.Value);
         Assert.Equal(font.Value, ((FontFamily)App.Instance.Resources["ContentControlThemeFontFamily"]!).Name);
+
+        // Back to the theme's font.
+        box.SelectedItem = themeFont;
+        Assert.Equal("", UISettings.FontName.Value);
+        Assert.False(App.Instance.Resources.ContainsKey("ContentControlThemeFontFamily"));
     }
 
     [AvaloniaFact]
@@ -191,6 +205,14 @@ public class SettingsPageTests
         list.BringIntoView();
         await Task.Delay(300);
         var before = Tabs.Select(t => t.Name).ToArray();
+        // Each row shows the tab's name as the menu shows it, in the current language.
+        string?[] RowNames() => Tabs.Select((_, i) => list.ContainerFromIndex(i)?.GetVisualDescendants().OfType<TextBlock>().FirstOrDefault()?.Text).ToArray();
+        Assert.Equal(Tabs.Select(t => t.Header), RowNames());
+        Assert.Contains("设置", RowNames());
+        UISettings.Language.Value = "en";
+        await Started.Until(() => RowNames().Contains("Settings"));
+        UISettings.Language.Value = "zh-Hans";
+        await Started.Until(() => RowNames().SequenceEqual(Tabs.Select(t => t.Header)));
         Point Center(int index)
         {
             var row = list.ContainerFromIndex(index)!;

@@ -13,10 +13,14 @@ public sealed class SettingsPageViewModel : ViewModelBase
     /// </summary>
     public TabItemViewModel? SelectedStartPage
     {
-        get => IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault(t => t.Name == UISettings.StartDefaultPageName.Value);
+        get => IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault(t => t.Name == UISettings.StartDefaultPageName.Value)
+            ?? IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault();
         set
         {
-            UISettings.StartDefaultPageName.Value = value?.Name;
+            // 选择框只在标签移动时清空，不清除设置
+            if (value is null)
+                return;
+            UISettings.StartDefaultPageName.Value = value.Name;
             this.RaisePropertyChanged();
         }
     }

@@ -44,7 +44,7 @@ public partial class Settings_UI : UserControl
                 VerticalAlignment = VerticalAlignment.Center,
             };
             Grid.SetColumn(name, 1);
-            name.Bind(TextBlock.TextProperty, new Binding("Name"));
+            name.Bind(TextBlock.TextProperty, new Binding("Header"));
             grid.Children.Add(name);
 
             var handle = new Viewbox

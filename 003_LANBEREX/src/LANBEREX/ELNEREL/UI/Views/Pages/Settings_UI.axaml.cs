@@ -1,5 +1,6 @@
 using LANBEREX.ELNEREL.UI.Views.Pages;
 using System.Diagnostics.CodeAnalysis;
+using System.Collections.Specialized;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
@@ -53,6 +54,12 @@ public partial class Settings_UI : UserControl
         // 选项在绑定之后才加入，此时再读一次绑定的选中项
         foreach (var box in this.GetLogicalDescendants().Select(c => (c as FASettingsExpander)?.Footer ?? c).OfType<ComboBox>())
             BindingOperations.GetBindingExpressionBase(box, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget();
+        // 菜单的标签移动（拖拽排序、切换语言）时启动页面的选择框被清空：移动后再读一次选中项
+        var startPageBox = (ComboBox)this.GetLogicalDescendants().OfType<FASettingsExpander>().First().Footer!;
+        NotifyCollectionChangedEventHandler reread = (_, _) => Dispatcher.UIThread.Post(() =>
+            BindingOperations.GetBindingExpressionBase(startPageBox, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget());
+        AttachedToVisualTree += (_, _) => IViewModelManager.Instance.MainWindow.TabItems.CollectionChanged += reread;
+        DetachedFromVisualTree += (_, _) => IViewModelManager.Instance.MainWindow.TabItems.CollectionChanged -= reread;
     }
 
     /// <summary>
@@ -120,8 +127,12 @@ public partial class Settings_UI : UserControl
     static Control BuildLanguageItem(KeyValuePair<string, string> language, INameScope scope)
         => new TextBlock { Text = language.Value };
 
-    static Control BuildFontItem(KeyValuePair<string, string> font, INameScope scope)
-        => new TextBlock { FontFamily = new FontFamily(font.Value), Text = font.Key };
+    /// <summary>
+    /// 字体名称为空的一项是默认字体，名称随语言变化
+    /// </summary>
+    static Control BuildFontItem(KeyValuePair<string, string> font, INameScope scope) => font.Value == ""
+        ? new TextBlock { FontFamily = FontFamily.Default, [!TextBlock.TextProperty] = ResourceBinding("Settings_UI_DefaultFont") }
+        : new TextBlock { FontFamily = new FontFamily(font.Value), Text = font.Key };
 
     /// <summary>
     /// 菜单排序中的一行，右键菜单可重命名
