@@ -34,6 +34,7 @@ public sealed class Startup
         UISettings.Load();
         ProxySettings.Load();
         AcceleratorSettings.Load();
+        NoticeSettings.Load();
         AccelerateProjectService.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 

@@ -30,6 +30,15 @@ public partial class App : Application, IApplication
         }
     }
 
+    /// <summary>
+    /// 打开一条官方通知（参数为通知地址）：用系统的浏览器打开并标为已读
+    /// </summary>
+    public ICommand OfficialMessagesClick { get; } = ReactiveCommand.Create<string>(url =>
+    {
+        IPlatformService.Instance.OpenUrl(url);
+        NoticeService.Current.MarkRead(url);
+    });
+
     public override void Initialize() => AvaloniaXamlLoader.Load(this);
 
     public override void OnFrameworkInitializationCompleted()

@@ -1,4 +1,5 @@
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
 using Avalonia.Platform;
@@ -55,7 +56,8 @@ public sealed class MainWindow : FAAppWindow
         {
             Content = frame,
             IsSettingsVisible = false,
-            MenuItemTemplate = new FuncDataTemplate<TabItemViewModel>((tab, _) => new FANavigationViewItem
+            // 底部菜单中的按钮本身就是菜单项
+            MenuItemTemplate = new FuncDataTemplate<object>((tab, _) => tab as FANavigationViewItem ?? new FANavigationViewItem
             {
                 [!ContentControl.ContentProperty] = new Binding(nameof(TabItemViewModel.Header)),
                 IconSource = new FAImageIconSource
@@ -75,6 +77,13 @@ public sealed class MainWindow : FAAppWindow
                 frame.Navigate(tab.PageType);
         };
         navigation.BackRequested += (_, _) => GoBack();
+        var notices = NoticesItem();
+        navigation.FooterMenuItems.Add(notices);
+        navigation.ItemInvoked += (_, e) =>
+        {
+            if (e.InvokedItemContainer == notices)
+                FlyoutBase.ShowAttachedFlyout(notices);
+        };
         KeyBindings.Add(new KeyBinding { Gesture = new KeyGesture(Key.Left, KeyModifiers.Alt), Command = ReactiveCommand.Create(GoBack) });
         KeyBindings.Add(new KeyBinding { Gesture = new KeyGesture(Key.Right, KeyModifiers.Alt), Command = ReactiveCommand.Create(GoForward) });
 
@@ -137,6 +146,23 @@ public sealed class MainWindow : FAAppWindow
             Converter = Application.Current!.FindResource("BitmapAssetValueConverter") as Avalonia.Data.Converters.IValueConverter,
         });
         return image;
+    }
+
+    /// <summary>
+    /// 菜单底部的通知按钮，弹出未读的官方通知，每次弹出时重新取得
+    /// </summary>
+    static FANavigationViewItem NoticesItem()
+    {
+        var item = new FANavigationViewItem
+        {
+            IconSource = new FASymbolIconSource { Symbol = FASymbol.Alert },
+            SelectsOnInvoked = false,
+        };
+        item.Bind(ContentControl.ContentProperty, new Binding("Res.Notices") { Source = ResourceService.Current });
+        var flyout = new Flyout { Content = new NoticeFlyout(), Placement = PlacementMode.RightEdgeAlignedBottom };
+        flyout.Opening += (_, _) => _ = NoticeService.Current.RefreshAsync();
+        FlyoutBase.SetAttachedFlyout(item, flyout);
+        return item;
     }
 
     void GoBack()
