@@ -34,6 +34,8 @@ public sealed class Startup
         UISettings.Load();
         ProxySettings.Load();
         AcceleratorSettings.Load();
+        GameAcceleratorSettings.Load();
+        GameAcceleratorService.Current.LoadGames();
         AccelerateProjectService.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 

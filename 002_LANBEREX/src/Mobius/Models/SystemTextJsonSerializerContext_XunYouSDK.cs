@@ -2,13 +2,6 @@
 
 namespace Mobius.Models
 {
-    [global::System.Text.Json.Serialization.JsonSourceGenerationOptions(AllowTrailingCommas = true)]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::xunyou_get_gamelist_result<global::Mobius.Models.XunYouSteamGame>))]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::xunyou_get_gamelist_result<global::Mobius.Models.XunYouGame>))]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::xunyou_get_gameinfo_result<global::Mobius.Models.XunYouGameInfo>))]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Mobius.Models.XunYouPicInfo))]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeRequest))]
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeResponse))]
     [global::System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "11.0.15.2348")]
     internal sealed partial class SystemTextJsonSerializerContext_XunYouSDK : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
@@ -19,17 +12,17 @@ namespace Mobius.Models
         /// accepted on read.
         /// </summary>
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<bool>? _Boolean;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode>? _XunYouBaseResponseCode;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest>? _XunYouVipEndTimeRequest;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse>? _XunYouVipEndTimeResponse;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponseData>? _XunYouVipEndTimeResponseData;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponseDataSVIP>? _XunYouVipEndTimeResponseDataSVIP;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode>? _XunYouBaseResponseCode;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest>? _XunYouVipEndTimeRequest;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse>? _XunYouVipEndTimeResponse;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponseData>? _XunYouVipEndTimeResponseData;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponseDataSVIP>? _XunYouVipEndTimeResponseDataSVIP;
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Enums.XunYouGameOperatorId>? _XunYouGameOperatorId;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::xunyou_get_gameinfo_result<global::Mobius.Models.XunYouGameInfo>>? _xunyou_get_gameinfo_resultXunYouGameInfo;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::xunyou_get_gamelist_result_data<global::Mobius.Models.XunYouGame>>? _xunyou_get_gamelist_result_dataXunYouGame;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::xunyou_get_gamelist_result_data<global::Mobius.Models.XunYouSteamGame>>? _xunyou_get_gamelist_result_dataXunYouSteamGame;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::xunyou_get_gamelist_result<global::Mobius.Models.XunYouGame>>? _xunyou_get_gamelist_resultXunYouGame;
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::xunyou_get_gamelist_result<global::Mobius.Models.XunYouSteamGame>>? _xunyou_get_gamelist_resultXunYouSteamGame;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.xunyou_get_gameinfo_result<global::Mobius.Models.XunYouGameInfo>>? _xunyou_get_gameinfo_resultXunYouGameInfo;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.xunyou_get_gamelist_result_data<global::Mobius.Models.XunYouGame>>? _xunyou_get_gamelist_result_dataXunYouGame;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.xunyou_get_gamelist_result_data<global::Mobius.Models.XunYouSteamGame>>? _xunyou_get_gamelist_result_dataXunYouSteamGame;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.xunyou_get_gamelist_result<global::Mobius.Models.XunYouGame>>? _xunyou_get_gamelist_resultXunYouGame;
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.xunyou_get_gamelist_result<global::Mobius.Models.XunYouSteamGame>>? _xunyou_get_gamelist_resultXunYouSteamGame;
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.XunYouGame>? _XunYouGame;
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.XunYouGame[]>? _XunYouGameArray;
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Mobius.Models.XunYouGameArea>? _XunYouGameArea;
@@ -67,43 +60,43 @@ namespace Mobius.Models
             return jsonTypeInfo;
         }
 
-        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode> XunYouBaseResponseCode => _XunYouBaseResponseCode ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode>)Options.GetTypeInfo(typeof(global::BD.ELNEREL.Enums.XunYouBaseResponseCode));
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode> XunYouBaseResponseCode => _XunYouBaseResponseCode ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode>)Options.GetTypeInfo(typeof(global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode));
 
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode> Create_XunYouBaseResponseCode(global::System.Text.Json.JsonSerializerOptions options)
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode> Create_XunYouBaseResponseCode(global::System.Text.Json.JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::BD.ELNEREL.Enums.XunYouBaseResponseCode>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode> jsonTypeInfo))
             {
                 // The enum converter is built from these same options, so any enum-related
                 // settings on the options affect how response codes are read and written.
-                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<global::BD.ELNEREL.Enums.XunYouBaseResponseCode>(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetEnumConverter<global::BD.ELNEREL.Enums.XunYouBaseResponseCode>(options));
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode>(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetEnumConverter<global::LANBEREX.ELNEREL.Enums.XunYouBaseResponseCode>(options));
             }
 
             jsonTypeInfo.OriginatingResolver = this;
             return jsonTypeInfo;
         }
 
-        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest> XunYouVipEndTimeRequest => _XunYouVipEndTimeRequest ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest>)Options.GetTypeInfo(typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeRequest));
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest> XunYouVipEndTimeRequest => _XunYouVipEndTimeRequest ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest>)Options.GetTypeInfo(typeof(global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest));
 
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest> Create_XunYouVipEndTimeRequest(global::System.Text.Json.JsonSerializerOptions options)
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest> Create_XunYouVipEndTimeRequest(global::System.Text.Json.JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest> jsonTypeInfo))
             {
                 // Reading creates the request through its parameterless constructor and then
                 // assigns each property through the setters in the property list. No constructor
                 // parameters are bound.
-                global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest> objectInfo = new()
+                global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest> objectInfo = new()
                 {
-                    ObjectCreator = () => new global::BD.ELNEREL.Models.XunYouVipEndTimeRequest(),
+                    ObjectCreator = () => new global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest(),
                     ObjectWithParameterizedConstructorCreator = null,
                     PropertyMetadataInitializer = _ => XunYouVipEndTimeRequestPropInit(options),
                     ConstructorParameterMetadataInitializer = null,
-                    ConstructorAttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeRequest).GetConstructor(InstanceMemberBindingFlags, binder: null, global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                    ConstructorAttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest).GetConstructor(InstanceMemberBindingFlags, binder: null, global::System.Array.Empty<global::System.Type>(), modifiers: null),
                     SerializeHandler = XunYouVipEndTimeRequestSerializeHandler,
                     PolymorphismOptions = new global::System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions(),
                     TypeClassifierFactory = null
                 };
 
-                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeRequest>(options, objectInfo);
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest>(options, objectInfo);
                 // Null means the type takes its number handling from the options instead of
                 // overriding it.
                 jsonTypeInfo.NumberHandling = null;
@@ -132,17 +125,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).OpenId,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).OpenId = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).OpenId,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).OpenId = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "OpenId",
                 JsonPropertyName = "open_id",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("OpenId", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("OpenId", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[0] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info0);
@@ -152,17 +145,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).ChannelNo,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).ChannelNo = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).ChannelNo,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).ChannelNo = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "ChannelNo",
                 JsonPropertyName = "channel_no",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("ChannelNo", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("ChannelNo", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[1] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info1);
@@ -172,17 +165,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).ChannelType,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).ChannelType = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).ChannelType,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).ChannelType = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "ChannelType",
                 JsonPropertyName = "channel_type",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("ChannelType", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("ChannelType", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[2] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info2);
@@ -194,17 +187,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Sign,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Sign = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Sign,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Sign = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "Sign",
                 JsonPropertyName = "sign",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("Sign", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("Sign", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[3] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info3);
@@ -216,17 +209,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Timestamp,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Timestamp = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Timestamp,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Timestamp = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "Timestamp",
                 JsonPropertyName = "timestamp",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("Timestamp", bindingFlags, binder: null, returnType: typeof(long), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("Timestamp", bindingFlags, binder: null, returnType: typeof(long), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[4] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<long>(options, info4);
@@ -236,17 +229,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).SignType,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).SignType = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).SignType,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).SignType = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "SignType",
                 JsonPropertyName = "sign_type",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("SignType", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("SignType", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[5] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info5);
@@ -257,17 +250,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).SignVersion,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).SignVersion = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).SignVersion,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).SignVersion = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "SignVersion",
                 JsonPropertyName = "sign_ver",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("SignVersion", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("SignVersion", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[6] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info6);
@@ -277,17 +270,17 @@ namespace Mobius.Models
                 IsProperty = true,
                 IsPublic = true,
                 IsVirtual = false,
-                DeclaringType = typeof(global::BD.ELNEREL.Models.XunYouBaseRequest),
+                DeclaringType = typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest),
                 Converter = null,
-                Getter = static obj => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Brand,
-                Setter = static (obj, value) => ((global::BD.ELNEREL.Models.XunYouBaseRequest)obj).Brand = value!,
+                Getter = static obj => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Brand,
+                Setter = static (obj, value) => ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)obj).Brand = value!,
                 IgnoreCondition = default,
                 HasJsonInclude = false,
                 IsExtensionData = false,
                 NumberHandling = default,
                 PropertyName = "Brand",
                 JsonPropertyName = "brand",
-                AttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouBaseRequest).GetProperty("Brand", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                AttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouBaseRequest).GetProperty("Brand", bindingFlags, binder: null, returnType: typeof(string), global::System.Array.Empty<global::System.Type>(), modifiers: null),
             };
 
             properties[7] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<string>(options, info7);
@@ -300,7 +293,7 @@ namespace Mobius.Models
         /// fields set to "a" becomes {"open_id":"a",…,"timestamp":12345,…,"brand":"a"}. A null
         /// request writes the literal null rather than an empty object.
         /// </summary>
-        private void XunYouVipEndTimeRequestSerializeHandler(global::System.Text.Json.Utf8JsonWriter writer, global::BD.ELNEREL.Models.XunYouVipEndTimeRequest? value)
+        private void XunYouVipEndTimeRequestSerializeHandler(global::System.Text.Json.Utf8JsonWriter writer, global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeRequest? value)
         {
             if (value is null)
             {
@@ -312,16 +305,16 @@ namespace Mobius.Models
                 // Every member written here is declared on XunYouBaseRequest, hence the casts. A
                 // null string property is written as "key":null and is not dropped, so the partner
                 // always sees all eight keys.
-                writer.WriteString(PropName_open_id, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).OpenId);
-                writer.WriteString(PropName_channel_no, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).ChannelNo);
-                writer.WriteString(PropName_channel_type, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).ChannelType);
-                writer.WriteString(PropName_sign, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).Sign);
+                writer.WriteString(PropName_open_id, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).OpenId);
+                writer.WriteString(PropName_channel_no, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).ChannelNo);
+                writer.WriteString(PropName_channel_type, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).ChannelType);
+                writer.WriteString(PropName_sign, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).Sign);
                 // Timestamp is the only numeric field and goes out as a bare JSON number, not a
                 // quoted string. Changing its type changes the wire shape.
-                writer.WriteNumber(PropName_timestamp, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).Timestamp);
-                writer.WriteString(PropName_sign_type, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).SignType);
-                writer.WriteString(PropName_sign_ver, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).SignVersion);
-                writer.WriteString(PropName_brand, ((global::BD.ELNEREL.Models.XunYouBaseRequest)value).Brand);
+                writer.WriteNumber(PropName_timestamp, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).Timestamp);
+                writer.WriteString(PropName_sign_type, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).SignType);
+                writer.WriteString(PropName_sign_ver, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).SignVersion);
+                writer.WriteString(PropName_brand, ((global::LANBEREX.ELNEREL.Models.XunYouBaseRequest)value).Brand);
                 writer.WriteEndObject();
             }
         }
@@ -330,30 +323,30 @@ namespace Mobius.Models
         /// Entry point for reading the expiry response. It shares the lazy, unsynchronized caching
         /// of the other type info properties.
         /// </summary>
-        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse> XunYouVipEndTimeResponse => _XunYouVipEndTimeResponse ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse>)Options.GetTypeInfo(typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeResponse));
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse> XunYouVipEndTimeResponse => _XunYouVipEndTimeResponse ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse>)Options.GetTypeInfo(typeof(global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse));
 
         /// <summary>
         /// Same pattern as the request: parameterless construction, lazily built property list, and
         /// a dedicated write handler. Response members are only read through that property list,
         /// and there is no constructor binding.
         /// </summary>
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse> Create_XunYouVipEndTimeResponse(global::System.Text.Json.JsonSerializerOptions options)
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse> Create_XunYouVipEndTimeResponse(global::System.Text.Json.JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse> jsonTypeInfo))
             {
-                global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse> objectInfo = new()
+                global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse> objectInfo = new()
                 {
-                    ObjectCreator = () => new global::BD.ELNEREL.Models.XunYouVipEndTimeResponse(),
+                    ObjectCreator = () => new global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse(),
                     ObjectWithParameterizedConstructorCreator = null,
                     PropertyMetadataInitializer = _ => XunYouVipEndTimeResponsePropInit(options),
                     ConstructorParameterMetadataInitializer = null,
-                    ConstructorAttributeProviderFactory = static () => typeof(global::BD.ELNEREL.Models.XunYouVipEndTimeResponse).GetConstructor(InstanceMemberBindingFlags, binder: null, global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                    ConstructorAttributeProviderFactory = static () => typeof(global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse).GetConstructor(InstanceMemberBindingFlags, binder: null, global::System.Array.Empty<global::System.Type>(), modifiers: null),
                     SerializeHandler = XunYouVipEndTimeResponseSerializeHandler,
                     PolymorphismOptions = new global::System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions(),
                     TypeClassifierFactory = null
                 };
 
-                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::BD.ELNEREL.Models.XunYouVipEndTimeResponse>(options, objectInfo);
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::LANBEREX.ELNEREL.Models.XunYouVipEndTimeResponse>(options, objectInfo);
                 // As with the request, numbers inside the response follow the options' number
                 // handling.
                 jsonTypeInfo.NumberHandling = null;

@@ -1,6 +1,7 @@
-using BD.ELNEREL.UI.ViewModels;
+using LANBEREX.ELNEREL.UI.ViewModels;
+using ReactiveUI.Avalonia;
 
-namespace BD.ELNEREL.UI.Views.Pages;
+namespace LANBEREX.ELNEREL.UI.Views.Pages;
 
 public partial class GameInfoPage : ReactiveUserControl<GameInfoPageViewModel>
 {

@@ -35,6 +35,7 @@ public partial class AcceleratorPage : PageBase<LANBEREX.ELNEREL.UI.ViewModels.A
         };
         groups.Bind(ItemsControl.ItemsSourceProperty, new Binding(nameof(AcceleratorPageViewModel.Groups)));
         rootPanel.Children.Add(groups);
+        rootPanel.Children.Add(new GameInfoPage { DataContext = new GameInfoPageViewModel() });
         rootPanel.Children.Add(new ProxySettingsPage { DataContext = new ProxySettingsWindowViewModel() });
         Content = new ScrollViewer { Content = rootPanel };
     }
