@@ -23,7 +23,11 @@ public sealed class GameAcceleratorService : ReactiveObject
     /// <summary>
     /// 可加速的游戏
     /// </summary>
-    public SourceCache<AcceleratorGame, int> Games { get; } = new(g => g.Model.Id);
+    public SourceCache<AcceleratorGame, int> Games
+    {
+        get;
+        private set => this.RaiseAndSetIfChanged(ref field, value);
+    } = new(g => g.Model.Id);
 
     public AcceleratorGame? SelectedGame
     {
@@ -56,19 +60,16 @@ public sealed class GameAcceleratorService : ReactiveObject
     }
 
     /// <summary>
-    /// 从设置中的加速器文件夹读取游戏列表
+    /// 从设置中的加速器文件夹读取游戏列表（换成新的缓存，绑定到 Games.Items 的列表随之更新）
     /// </summary>
     public void LoadGames()
     {
         var games = SDK.Init(GameAcceleratorSettings.Current.WattAcceleratorDirPath)
             ? JsonSerializer.Deserialize(SDK.GetGameList(), SystemTextJsonSerializerContext_XunYouSDK.Default.xunyou_get_gamelist_resultXunYouGame)?.Data?.GameList
             : null;
-        Games.Edit(cache =>
-        {
-            cache.Clear();
-            cache.AddOrUpdate((games ?? []).Select(g => new AcceleratorGame(g)));
-        });
-        this.RaisePropertyChanged(nameof(Games));
+        SourceCache<AcceleratorGame, int> cache = new(g => g.Model.Id);
+        cache.AddOrUpdate((games ?? []).Select(g => new AcceleratorGame(g)));
+        Games = cache;
     }
 
     /// <summary>

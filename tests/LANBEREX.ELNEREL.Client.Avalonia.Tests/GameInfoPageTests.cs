@@ -34,12 +34,12 @@ public class GameInfoPageTests
         page.ViewModel!.BackSelectArea.Execute(null);
         var lists = page.GetVisualDescendants().OfType<ListBox>().ToArray();
         var header = ((StackPanel)((Grid)page.Content!).Children[0]).Children.OfType<TextBlock>().ToArray();
-        await Started.Until(() => lists[0].GetRealizedContainers().Count() == 3);
+        await Started.Until(() => Names(lists[0]).Length == 3);
         return (page, lists[0], lists[1], header);
     }
 
     static string?[] Names(ListBox list)
-        => list.GetRealizedContainers().Select(c => c.GetVisualDescendants().OfType<TextBlock>().Single().Text).ToArray();
+        => list.GetRealizedContainers().SelectMany(c => c.GetVisualDescendants().OfType<TextBlock>()).Select(t => t.Text).ToArray();
 
     static Button Button(GameInfoPage page, string content)
         => page.GetVisualDescendants().OfType<Button>().Single(b => b.Content as string == content);
@@ -52,7 +52,7 @@ public class GameInfoPageTests
         Assert.False(areas.IsVisible);
 
         games.SelectedIndex = 1;
-        await Started.Until(() => areas.IsVisible && areas.GetRealizedContainers().Count() == 2);
+        await Started.Until(() => areas.IsVisible && Names(areas).Length == 2);
         Assert.False(games.IsVisible);
         Assert.Equal(["美服", "港服"], Names(areas));
         Assert.Equal("风暴竞技场", header[0].Text);
@@ -79,7 +79,7 @@ public class GameInfoPageTests
         var accelerate = Button(page, "立即加速");
         Assert.False(accelerate.IsEffectivelyEnabled);
         games.SelectedIndex = 0;
-        await Started.Until(() => areas.GetRealizedContainers().Count() == 2);
+        await Started.Until(() => Names(areas).Length == 2);
         areas.SelectedIndex = 1;
         var before = DateTimeOffset.Now;
 
