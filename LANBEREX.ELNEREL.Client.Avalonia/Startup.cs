@@ -35,6 +35,8 @@ public sealed class Startup
         ProxySettings.Load();
         AcceleratorSettings.Load();
         NoticeSettings.Load();
+        GameAcceleratorSettings.Load();
+        GameAcceleratorService.Current.LoadGames();
         AccelerateProjectService.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
