@@ -32,6 +32,7 @@ public sealed class Startup
     {
         GeneralSettings.Load();
         UISettings.Load();
+        ModuleSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>

@@ -33,6 +33,11 @@ public sealed class SettingsProperty<TValue> : ReactiveObject, SettingsFile.IPro
         }
     }
 
+    /// <summary>
+    /// 恢复默认值
+    /// </summary>
+    public void Reset() => Value = defaultValue;
+
     void SettingsFile.IProperty.Read(JsonObject json)
         => Value = json[Name] is { } node ? node.Deserialize<TValue>(SettingsFile.JsonOptions)! : defaultValue;
 

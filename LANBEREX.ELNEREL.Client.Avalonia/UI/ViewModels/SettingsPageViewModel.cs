@@ -8,6 +8,12 @@ namespace LANBEREX.ELNEREL.UI.ViewModels;
 /// </summary>
 public sealed class SettingsPageViewModel : ViewModelBase
 {
+    public static SettingsPageViewModel Instance { get; } = new();
+
+    public string UIExpanderItemLanguage_Description => Strings.Settings_UI_LanguageTip;
+
+    public string UIExpanderItem3D_Description => Strings.SettingsModules_3DTip;
+
     /// <summary>
     /// 启动时打开的页面
     /// </summary>
