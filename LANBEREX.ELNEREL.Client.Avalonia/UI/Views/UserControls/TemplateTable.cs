@@ -64,9 +64,17 @@ public class SettingsExpanderV2 : FASettingsExpander
 
     public IDataTemplate? TemplateInternalLeft { get; set; }
 
-    protected override void OnInitialized()
+    bool built;
+
+    /// <summary>
+    /// 标记中的属性与内容都已设置：按模板建出展开后的一行
+    /// </summary>
+    public override void EndInit()
     {
-        base.OnInitialized();
+        base.EndInit();
+        if (built)
+            return;
+        built = true;
         if (Header is string header && header.StartsWith(LateBindingResources, StringComparison.Ordinal))
             Bind(HeaderProperty, new Binding($"Res.{header[LateBindingResources.Length..]}") { Source = ResourceService.Current });
 
