@@ -33,10 +33,14 @@ public class ModulesSettingsPageTests
         if (frame.Content is not ModulesSettingsPage)
             frame.Navigate(typeof(ModulesSettingsPage));
         var page = (Settings_Modules)((ScrollViewer)((ModulesSettingsPage)frame.Content!).Content!).Content!;
-        await Task.Delay(100);
         var menu = page.FindControl<ListBox>("LeftMenuListBox")!;
-        if (menu.SelectedIndex != section)
-            Click(window, menu.ContainerFromIndex(section)!, new Point(8, 8));
+        // Clicks until the page has come in (its entrance animation first ignores the pointer).
+        await Started.Until(() =>
+        {
+            if (menu.SelectedIndex != section && menu.ContainerFromIndex(section) is { Bounds.Height: > 0 } item)
+                Click(window, item, new Point(8, 8));
+            return menu.SelectedIndex == section;
+        });
         await Task.Delay(100);
         return (window, page);
     }
@@ -248,6 +252,11 @@ public class ModulesSettingsPageTests
         Assert.False(ViewModel.Settings_Expander_PannelSystem_ListBox_Items[0].IsSelected);
         Assert.Equal($"已选 {selected} / 5", count.Text);
         Assert.Equal(before[4], ViewModel.Settings_Expander_PannelSystem_ListBox_Items[0].Name);
+
+        // A double tap moves the shown panels up past the hidden one before them.
+        list.ContainerFromIndex(1)!.RaiseEvent(new TappedEventArgs(InputElement.DoubleTappedEvent, null!));
+        Assert.Equal([before[0], before[1], before[4], before[2], before[3]], SavedNames("Panels"));
+        Assert.Equal([true, true, false], ViewModel.Settings_Expander_PannelSystem_ListBox_Items.Take(3).Select(p => p.IsSelected));
     }
 
     [AvaloniaFact]
@@ -259,6 +268,7 @@ public class ModulesSettingsPageTests
         var count = expander.GetLogicalDescendants().OfType<TextBlock>().Single(t => t.Name == "BoundsIndicatorHoldButton");
         Assert.Contains(expander.GetLogicalDescendants().OfType<TextBlock>(), t => t.Text == "共 5 个社区模块");
         var installed = ViewModel.Community_Modules.Count;
+        list.BringIntoView();
         await Started.Until(() => list.IsEffectivelyVisible && list.Bounds.Height > 0);
 
         await PasteAsync(window, "lanberex://module/price-tracker");

@@ -361,16 +361,21 @@ public sealed class Settings_UIPageViewModel : ViewModelBase
         Refresh();
     }
 
+    /// <summary>
+    /// 选中的面板各移一位（越过相邻的未选中面板）
+    /// </summary>
     void MovePanels(int offset)
     {
         var panels = Settings_Expander_PannelSystem_ListBox_Items;
-        var selected = panels.Where(p => p.IsSelected).ToList();
-        if (offset > 0)
-            selected.Reverse();
-        foreach (var panel in selected)
+        var indexes = Enumerable.Range(0, panels.Count);
+        foreach (var i in offset < 0 ? indexes.Skip(1) : indexes.Reverse().Skip(1))
         {
-            var from = panels.IndexOf(panel);
-            panels.Move(from, Math.Clamp(from + offset, 0, panels.Count - 1));
+            if (panels[i].IsSelected && !panels[i + offset].IsSelected)
+            {
+                var panel = panels[i];
+                panels.RemoveAt(i);
+                panels.Insert(i + offset, panel);
+            }
         }
         Refresh();
     }
