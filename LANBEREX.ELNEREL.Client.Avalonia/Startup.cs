@@ -38,6 +38,7 @@ public sealed class Startup
         GameAcceleratorSettings.Load();
         GameAcceleratorService.Current.LoadGames();
         AccelerateProjectService.Load();
+        ModuleSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>
