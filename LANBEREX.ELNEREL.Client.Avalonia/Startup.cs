@@ -32,6 +32,7 @@ public sealed class Startup
     {
         GeneralSettings.Load();
         UISettings.Load();
+        GameAccountSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>

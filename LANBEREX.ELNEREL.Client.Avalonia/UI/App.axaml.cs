@@ -1,4 +1,5 @@
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Input.Platform;
 using Avalonia.Markup.Xaml;
 using Avalonia.Styling;
 using FluentAvalonia.Styling;
@@ -31,6 +32,30 @@ public partial class App : Application, IApplication
     }
 
     public override void Initialize() => AvaloniaXamlLoader.Load(this);
+
+    /// <summary>
+    /// 复制文本到剪贴板
+    /// </summary>
+    public ICommand CopyToClipboardCommand { get; }
+
+    /// <summary>
+    /// 用系统的浏览器打开网址
+    /// </summary>
+    public ICommand OpenBrowserCommand { get; } = ReactiveCommand.Create<string>(url => IPlatformService.Instance.OpenUrl(url));
+
+    public App()
+    {
+        CopyToClipboardCommand = ReactiveCommand.Create<string?>(CopyToClipboardCommandCore);
+    }
+
+    /// <summary>
+    /// 复制文本到主窗口的剪贴板
+    /// </summary>
+    public void CopyToClipboardCommandCore(string? text)
+    {
+        if (!string.IsNullOrEmpty(text))
+            MainWindow.Instance?.Clipboard?.SetTextAsync(text);
+    }
 
     public override void OnFrameworkInitializationCompleted()
     {

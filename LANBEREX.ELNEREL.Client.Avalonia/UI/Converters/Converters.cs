@@ -86,3 +86,12 @@ public sealed class BitmapAssetValueConverter : IValueConverter
     public object? ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
         => throw new NotSupportedException();
 }
+
+/// <summary>
+/// 以第一个值为格式，其余的值填入（string.Format）
+/// </summary>
+public sealed class StringFormatConverter : IMultiValueConverter
+{
+    public object? Convert(IList<object?> values, Type targetType, object? parameter, CultureInfo culture)
+        => values.Count > 0 && values[0] is string format ? string.Format(culture, format, values.Skip(1).ToArray()) : null;
+}
