@@ -12,6 +12,7 @@ using Avalonia.Interactivity;
 using Avalonia.LogicalTree;
 using Avalonia.VisualTree;
 using FluentAvalonia.UI.Controls;
+using LANBEREX.Avalonia8.Image2;
 using LANBEREX.ELNEREL;
 using LANBEREX.ELNEREL.Models;
 using LANBEREX.ELNEREL.Services;
@@ -288,7 +289,7 @@ public class AccountsPageTests
             .RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
         SteamFamilyShareManagePage? share = null;
         await Started.Until(() => (share = window.GetVisualDescendants().OfType<SteamFamilyShareManagePage>().FirstOrDefault()) is not null
-            && Tiles(share).Count() == 3);
+            && Tiles(share).Count() == 3 && share.GetVisualDescendants().OfType<Image2>().All(i => i.Bounds.Width > 0));
         (string Device, bool Revoked)[] Saved() => Vdf(Path.Combine(steam, "config", "config.vdf")).Children.Single().Children.Single().Children.Single()
             .Children.Single(c => c.Name == "AuthorizedDevice").Children.Select(d => (d["description"].ToString()!, d["revoked"]?.ToString() == "1")).ToArray();
         ToggleSwitch Switch(string device) => Tile(share!, device).GetVisualDescendants().OfType<ToggleSwitch>().Single();
@@ -296,16 +297,25 @@ public class AccountsPageTests
         Assert.Equal(["LIVING-ROOM-PC", "CAROL-LAPTOP", "STEAMDECK"], Tiles(share!).Select(t => t.Title));
         Assert.Equal([true, true, false], Tiles(share!).Select(t => Switch(t.Title!).IsChecked == true));
 
-        Switch("LIVING-ROOM-PC").IsChecked = false;
+        // Clicks reach the switches and buttons in the rows that can be dragged.
+        void ClickAt(Control control)
+        {
+            window.MouseDown(Center(control, window), MouseButton.Left);
+            window.MouseUp(Center(control, window), MouseButton.Left);
+        }
+        ClickAt(Switch("LIVING-ROOM-PC"));
         Assert.Equal([("LIVING-ROOM-PC", true), ("CAROL-LAPTOP", false), ("STEAMDECK", true)], Saved());
-        Switch("STEAMDECK").IsChecked = true;
+        ClickAt(Switch("STEAMDECK"));
         Assert.Equal([("LIVING-ROOM-PC", true), ("CAROL-LAPTOP", false), ("STEAMDECK", false)], Saved());
 
         var laptop = Tile(share!, "CAROL-LAPTOP");
-        Click(laptop.MoreFlyout!, laptop, Strings.Text_Delete);
+        ClickAt(laptop.GetVisualDescendants().OfType<Button>().Single(b => b.Flyout is not null));
+        Assert.True(laptop.MoreFlyout!.IsOpen);
+        Click(laptop.MoreFlyout, laptop, Strings.Text_Delete);
         await Started.Until(() => Tiles(share!).Count() == 2);
         Assert.Equal([("LIVING-ROOM-PC", true), ("STEAMDECK", false)], Saved());
 
+        window.UpdateLayout();
         var from = Center(Tile(share!, "LIVING-ROOM-PC"), window);
         window.MouseDown(from, MouseButton.Left);
         window.MouseMove(Center(Tile(share!, "STEAMDECK"), window));

@@ -47,7 +47,8 @@ public static class DraggableOrder
         if (!e.GetCurrentPoint(items).Properties.IsLeftButtonPressed || e.Source is not Visual source)
             return;
         var container = items.GetRealizedContainers().FirstOrDefault(c => c == source || c.IsVisualAncestorOf(source));
-        if (container is null)
+        // 按在条目中的按钮（含开关）上是点击它，不是拖拽
+        if (container is null || source.FindAncestorOfType<Button>(includeSelf: true) is { } button && container.IsVisualAncestorOf(button))
             return;
         items.SetValue(DragIndexProperty, items.IndexFromContainer(container));
         e.Pointer.Capture(items);
