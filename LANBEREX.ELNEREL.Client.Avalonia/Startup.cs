@@ -39,6 +39,7 @@ public sealed class Startup
         GameAcceleratorService.Current.LoadGames();
         AccelerateProjectService.Load();
         ModuleSettings.Load();
+        GameAccountSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>

@@ -17,6 +17,7 @@ public sealed class MainWindowViewModel : ViewModelBase
         new("Settings", typeof(SettingsPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/settings.png"),
         new("Accelerator", typeof(AcceleratorPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/accelerator.png"),
         new("SettingsModules", typeof(ModulesSettingsPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/modules.png"),
+        new("GameAccount", typeof(GameAccountPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/account.png"),
     ];
 
     bool applying;
