@@ -35,7 +35,11 @@ public sealed class Startup
         ProxySettings.Load();
         AcceleratorSettings.Load();
         NoticeSettings.Load();
+        GameAcceleratorSettings.Load();
+        GameAcceleratorService.Current.LoadGames();
         AccelerateProjectService.Load();
+        ModuleSettings.Load();
+        GameAccountSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>
