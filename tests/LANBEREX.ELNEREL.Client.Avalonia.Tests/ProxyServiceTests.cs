@@ -2,9 +2,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
+using Avalonia.Media.Imaging;
 using Avalonia.VisualTree;
 using dotnetCampus.Ipc;
 using FluentAvalonia.UI.Controls;
@@ -145,6 +147,39 @@ public class ProxyServiceTests
         Assert.Equal("启动加速", button.Content);
         using TcpClient client = new();
         await Assert.ThrowsAsync<SocketException>(() => client.ConnectAsync(IPAddress.Loopback, ProxySettings.SystemProxyPortId.Value));
+        ProxySettings.Reset();
+    }
+
+    [AvaloniaFact]
+    public async Task ScriptStatusShowsTheScriptsTheRunningProxyHoldsWithTheirIconOrTheFallback()
+    {
+        var (page, _) = await AcceleratorTabAsync();
+        var status = page.GetLogicalDescendants().OfType<ProxyServiceStatus>().Single();
+        var folder = Directory.CreateDirectory(Path.Combine(Startup.Instance.DataFolder, "Scripts")).FullName;
+        var icon = Path.GetFullPath("background.png");
+        File.WriteAllText(Path.Combine(folder, "a.js"),
+            $"// ==UserScript==\n// @name         商店助手\n// @description  显示更多信息\n// @author       someone\n// @icon         {icon}\n// ==/UserScript==\nconsole.log(1);\n");
+        File.WriteAllText(Path.Combine(folder, "b.js"), "// ==UserScript==\n// @description 没有名称\n// ==/UserScript==\n");
+        File.WriteAllText(Path.Combine(folder, "c.js"), "// ==UserScript==\n// @name 图标读不出\n// @icon /nowhere/icon.png\n// ==/UserScript==\n");
+        Assert.False(status.IsVisible);
+
+        await StartedAsync();
+        Assert.True(status.IsVisible);
+        await Started.Until(() => status.GetVisualDescendants().OfType<AppItem>().Count() == 3);
+        var items = status.GetVisualDescendants().OfType<AppItem>().ToArray();
+        Assert.Equal(["商店助手", "b", "图标读不出"], items.Select(i => i.Title));
+        Assert.Equal(["显示更多信息", "没有名称", null], items.Select(i => i.Description));
+        Assert.Equal(["someone", null, null], items.Select(ToolTip.GetTip));
+        var images = items.Select(i => (Image)i.Image!).ToArray();
+        await Started.Until(() => images.All(i => i.Source is not null));
+        using (var expected = new Bitmap(icon))
+            Assert.Equal(expected.PixelSize, ((Bitmap)images[0].Source!).PixelSize);
+        Assert.All(images[1..], i => Assert.Equal(new PixelSize(32, 32), ((Bitmap)i.Source!).PixelSize));
+
+        await Proxy.StopProxyAsync();
+        Assert.False(status.IsVisible);
+        await Started.Until(() => !status.GetVisualDescendants().OfType<AppItem>().Any());
+        Directory.Delete(folder, true);
         ProxySettings.Reset();
     }
 

@@ -6,7 +6,7 @@ namespace LANBEREX.ELNEREL.UI.Views.Pages;
 public partial class AcceleratorPage
 {
     /// <summary>
-    /// 标题旁的启动/停止加速按钮与启动失败的消息，启动期间覆盖页面的动画
+    /// 标题旁的启动/停止加速按钮，其下启动失败的消息与运行中加载的脚本，启动期间覆盖页面的动画
     /// </summary>
     void AddProxyService(StackPanel rootPanel)
     {
@@ -34,6 +34,9 @@ public partial class AcceleratorPage
         DockPanel.SetDock(button, Dock.Right);
         ((DockPanel)rootPanel.Children[0]).Children.Insert(0, button);
         rootPanel.Children.Insert(2, failure);
+        var scripts = new ProxyServiceStatus { Margin = new Thickness(0, 8, 0, 0) };
+        scripts.Bind(IsVisibleProperty, proxy.WhenAnyValue(x => x.ProxyRunning));
+        rootPanel.Children.Insert(3, scripts);
 
         var starting = new ProxyStartingAnimation();
         starting.Bind(IsVisibleProperty, proxy.WhenAnyValue(x => x.IsStarting));
