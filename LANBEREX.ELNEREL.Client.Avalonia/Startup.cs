@@ -32,6 +32,7 @@ public sealed class Startup
     {
         GeneralSettings.Load();
         UISettings.Load();
+        SteamWebSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>
@@ -48,6 +49,8 @@ public sealed class Startup
             .Subscribe(ResourceService.ChangeLanguage);
         UISettings.FontName.WhenAnyValue(x => x.Value)
             .Subscribe(App.Instance.SetFont);
+        SteamWebSettings.WebApiUrl.WhenAnyValue(x => x.Value)
+            .Subscribe(url => WinAuth.SteamAuthenticator.ApiUrl = url);
         IViewModelManager.Instance.MainWindow.ApplyMenuSettings();
     }
 }

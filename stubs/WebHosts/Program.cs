@@ -14,6 +14,7 @@ public static partial class WebHostsServer
     {
         var app = WebApplication.CreateBuilder(args).Build();
         // Each server's routes (one file each) are mapped here.
+        Steam.Map(app);
         return app;
     }
 }

@@ -53,7 +53,7 @@ namespace MessagePack {
                 // type needs an entry here and a matching case there.
                 closedTypeLookup = new global::System.Collections.Generic.Dictionary<Type, int>(1)
                 {
-                    {typeof(global::BD.ELNEREL.Entities.AccountPlatformAuthenticator), 0 },
+                    {typeof(global::LANBEREX.ELNEREL.Entities.AccountPlatformAuthenticator), 0 },
                 };
             }
 
@@ -75,7 +75,7 @@ namespace MessagePack {
             {
                 internal class Entities
                 {
-                    internal sealed class AccountPlatformAuthenticatorFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::BD.ELNEREL.Entities.AccountPlatformAuthenticator>
+                    internal sealed class AccountPlatformAuthenticatorFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::LANBEREX.ELNEREL.Entities.AccountPlatformAuthenticator>
                     {
 
                         // Index
@@ -93,7 +93,7 @@ namespace MessagePack {
                         // LastUpdate
                         private static ReadOnlySpan<byte> GetSpan_LastUpdate() => new byte[] { 170, 76, 97, 115, 116, 85, 112, 100, 97, 116, 101 };
 
-                        public void Serialize(ref MessagePackWriter writer, global::BD.ELNEREL.Entities.AccountPlatformAuthenticator value, global::MessagePack.MessagePackSerializerOptions options)
+                        public void Serialize(ref MessagePackWriter writer, global::LANBEREX.ELNEREL.Entities.AccountPlatformAuthenticator value, global::MessagePack.MessagePackSerializerOptions options)
                         {
                             // Writing nil for a null entry pairs with the TryReadNil check at the
                             // start of Deserialize.
@@ -128,7 +128,7 @@ namespace MessagePack {
                             formatterResolver.GetFormatterWithVerify<global::System.DateTimeOffset>().Serialize(ref writer, value.LastUpdate, options);
                         }
 
-                        public global::BD.ELNEREL.Entities.AccountPlatformAuthenticator Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        public global::LANBEREX.ELNEREL.Entities.AccountPlatformAuthenticator Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
                         {
                             if (reader.TryReadNil())
                             {
@@ -143,7 +143,7 @@ namespace MessagePack {
                             // Fields missing from the payload keep whatever the parameterless
                             // constructor gives them. If a key appears twice, the later value
                             // wins.
-                            var ____result = new global::BD.ELNEREL.Entities.AccountPlatformAuthenticator();
+                            var ____result = new global::LANBEREX.ELNEREL.Entities.AccountPlatformAuthenticator();
 
                             for (int i = 0; i < length; i++)
                             {

@@ -15,6 +15,7 @@ public sealed class MainWindowViewModel : ViewModelBase
     public ObservableCollection<TabItemViewModel> TabItems { get; } =
     [
         new("Settings", typeof(SettingsPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/settings.png"),
+        new("Authenticator", typeof(AuthenticatorHomePage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/authenticator.png"),
     ];
 
     bool applying;

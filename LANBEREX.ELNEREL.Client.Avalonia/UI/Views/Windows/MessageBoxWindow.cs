@@ -23,6 +23,16 @@ public sealed class MessageBoxWindowOptions
     /// 输入框的初始文本
     /// </summary>
     public string? InputBoxText { get; init; }
+
+    /// <summary>
+    /// 显示输入框；为 <see langword="false"/> 时只显示消息
+    /// </summary>
+    public bool ShowInputBox { get; init; } = true;
+
+    /// <summary>
+    /// 输入框的掩码字符（输入密码时）
+    /// </summary>
+    public char PasswordChar { get; init; }
 }
 
 /// <summary>
@@ -43,7 +53,7 @@ public sealed class MessageBoxWindow : Window
         SizeToContent = SizeToContent.WidthAndHeight;
         WindowStartupLocation = WindowStartupLocation.CenterOwner;
         CanResize = false;
-        input = new TextBox { Text = options.InputBoxText, MinWidth = 300 };
+        input = new TextBox { Text = options.InputBoxText, MinWidth = 300, IsVisible = options.ShowInputBox, PasswordChar = options.PasswordChar };
         Content = new StackPanel
         {
             Margin = new Thickness(24),

@@ -1,9 +1,9 @@
-using BD.Common.Security;
-using BD.SteamClient.Models;
-using BD.ELNEREL.UI.Views.Windows;
+using LANBEREX.Common.Security;
+using LANBEREX.SteamClient.Models;
+using LANBEREX.ELNEREL.UI.Views.Windows;
 using System.Collections.Immutable;
 
-namespace BD.ELNEREL.UI.ViewModels;
+namespace LANBEREX.ELNEREL.UI.ViewModels;
 
 /// <summary>
 /// Steam市场管理页面视图模型

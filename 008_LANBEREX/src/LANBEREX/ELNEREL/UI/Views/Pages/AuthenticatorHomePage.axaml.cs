@@ -131,9 +131,11 @@ public partial class AuthenticatorHomePage : PageBase<AuthenticatorHomePageViewM
 
         static Binding CreatePageCommandBinding(string command) => new($"DataContext.{command}")
         {
+            // The menu is shown in a popup, outside the page's visual tree: the page is a logical ancestor.
             RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor)
             {
                 AncestorType = typeof(PageBase),
+                Tree = TreeType.Logical,
             },
         };
 

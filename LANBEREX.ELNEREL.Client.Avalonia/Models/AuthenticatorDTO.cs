@@ -1,0 +1,17 @@
+using WinAuth;
+
+namespace LANBEREX.ELNEREL.Models;
+
+/// <summary>
+/// 解密后的一个令牌
+/// </summary>
+public sealed class AuthenticatorDTO
+{
+    public required string Name { get; set; }
+
+    public required Authenticator Value { get; init; }
+
+    public DateTimeOffset Created { get; init; } = DateTimeOffset.Now;
+
+    public DateTimeOffset LastUpdate { get; set; } = DateTimeOffset.Now;
+}

@@ -1,0 +1,16 @@
+namespace LANBEREX.ELNEREL.Settings;
+
+/// <summary>
+/// Steam 服务器的地址
+/// </summary>
+public static class SteamWebSettings
+{
+    static readonly SettingsFile file = new(nameof(SteamWebSettings));
+
+    /// <summary>
+    /// Steam Web API（令牌的服务器时间等）
+    /// </summary>
+    public static SettingsProperty<string> WebApiUrl { get; } = file.Property(nameof(WebApiUrl), "https://api.steampowered.com");
+
+    internal static void Load() => file.Load();
+}
