@@ -199,6 +199,11 @@ public class AuthenticatorPageTests
         await loading;
         Assert.Empty(page.ViewModel!.Authenticators);
         Assert.False(page.ViewModel.ShowSteamGuardImport.CanExecute(null));
+
+        // Leave the tab as others expect it: no password to ask for.
+        await SeedAsync();
+        (_, loading) = await OpenTabAsync();
+        await loading;
     }
 
     [AvaloniaFact]
