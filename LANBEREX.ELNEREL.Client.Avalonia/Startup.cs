@@ -32,6 +32,14 @@ public sealed class Startup
     {
         GeneralSettings.Load();
         UISettings.Load();
+        ProxySettings.Load();
+        AcceleratorSettings.Load();
+        NoticeSettings.Load();
+        GameAcceleratorSettings.Load();
+        GameAcceleratorService.Current.LoadGames();
+        AccelerateProjectService.Load();
+        ModuleSettings.Load();
+        GameAccountSettings.Load();
         SteamWebSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 

@@ -1,4 +1,5 @@
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Input.Platform;
 using Avalonia.Markup.Xaml;
 using Avalonia.Styling;
 using FluentAvalonia.Styling;
@@ -30,7 +31,40 @@ public partial class App : Application, IApplication
         }
     }
 
+    /// <summary>
+    /// 打开一条官方通知（参数为通知地址）：用系统的浏览器打开并标为已读
+    /// </summary>
+    public ICommand OfficialMessagesClick { get; } = ReactiveCommand.Create<string>(url =>
+    {
+        IPlatformService.Instance.OpenUrl(url);
+        NoticeService.Current.MarkRead(url);
+    });
+
     public override void Initialize() => AvaloniaXamlLoader.Load(this);
+
+    /// <summary>
+    /// 复制文本到剪贴板
+    /// </summary>
+    public ICommand CopyToClipboardCommand { get; }
+
+    /// <summary>
+    /// 用系统的浏览器打开网址
+    /// </summary>
+    public ICommand OpenBrowserCommand { get; } = ReactiveCommand.Create<string>(url => IPlatformService.Instance.OpenUrl(url));
+
+    public App()
+    {
+        CopyToClipboardCommand = ReactiveCommand.Create<string?>(CopyToClipboardCommandCore);
+    }
+
+    /// <summary>
+    /// 复制文本到主窗口的剪贴板
+    /// </summary>
+    public void CopyToClipboardCommandCore(string? text)
+    {
+        if (!string.IsNullOrEmpty(text))
+            MainWindow.Instance?.Clipboard?.SetTextAsync(text);
+    }
 
     public override void OnFrameworkInitializationCompleted()
     {

@@ -1,4 +1,3 @@
-using Avalonia.Input.Platform;
 using LANBEREX.ELNEREL.Models;
 using WinAuth;
 
@@ -15,7 +14,7 @@ public sealed class AuthenticatorItemModel : ReactiveObject
     {
         AuthData = authData;
         this.home = home;
-        CopyCode = ReactiveCommand.CreateFromTask(CopyCodeAsync);
+        CopyCode = ReactiveCommand.Create(() => App.Instance.CopyToClipboardCommandCore(AuthData.Value.CurrentCode));
         EditAuthNameAsync = ReactiveCommand.CreateFromTask(EditNameAsync);
         // 确认交易与扫码登录尚未接入
         ShowSteamTradeWindow = ReactiveCommand.Create(() => { }, Observable.Return(false));
@@ -73,12 +72,6 @@ public sealed class AuthenticatorItemModel : ReactiveObject
     {
         Code = AuthData.Value.CurrentCode;
         SecondsLeft = 30 - (int)(AuthData.Value.ServerTime / 1000 % 30);
-    }
-
-    async Task CopyCodeAsync()
-    {
-        if (MainWindow.Instance?.Clipboard is { } clipboard)
-            await clipboard.SetTextAsync(AuthData.Value.CurrentCode);
     }
 
     async Task EditNameAsync()

@@ -8,15 +8,25 @@ namespace LANBEREX.ELNEREL.UI.ViewModels;
 /// </summary>
 public sealed class SettingsPageViewModel : ViewModelBase
 {
+    public static SettingsPageViewModel Instance { get; } = new();
+
+    public string UIExpanderItemLanguage_Description => Strings.Settings_UI_LanguageTip;
+
+    public string UIExpanderItem3D_Description => Strings.SettingsModules_3DTip;
+
     /// <summary>
     /// 启动时打开的页面
     /// </summary>
     public TabItemViewModel? SelectedStartPage
     {
-        get => IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault(t => t.Name == UISettings.StartDefaultPageName.Value);
+        get => IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault(t => t.Name == UISettings.StartDefaultPageName.Value)
+            ?? IViewModelManager.Instance.MainWindow.TabItems.FirstOrDefault();
         set
         {
-            UISettings.StartDefaultPageName.Value = value?.Name;
+            // 选择框只在标签移动时清空，不清除设置
+            if (value is null)
+                return;
+            UISettings.StartDefaultPageName.Value = value.Name;
             this.RaisePropertyChanged();
         }
     }

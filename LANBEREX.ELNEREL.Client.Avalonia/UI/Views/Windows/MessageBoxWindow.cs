@@ -25,6 +25,11 @@ public sealed class MessageBoxWindowOptions
     public string? InputBoxText { get; init; }
 
     /// <summary>
+    /// 代替输入框显示的内容
+    /// </summary>
+    public Control? Content { get; init; }
+
+    /// <summary>
     /// 显示输入框；为 <see langword="false"/> 时只显示消息
     /// </summary>
     public bool ShowInputBox { get; init; } = true;
@@ -61,7 +66,7 @@ public sealed class MessageBoxWindow : Window
             Children =
             {
                 new TextBlock { Text = options.Message },
-                input,
+                options.Content ?? input,
                 new StackPanel
                 {
                     Orientation = Orientation.Horizontal,
