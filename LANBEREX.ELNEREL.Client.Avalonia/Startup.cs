@@ -40,6 +40,7 @@ public sealed class Startup
         AccelerateProjectService.Load();
         ModuleSettings.Load();
         GameAccountSettings.Load();
+        SteamWebSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>
@@ -56,6 +57,8 @@ public sealed class Startup
             .Subscribe(ResourceService.ChangeLanguage);
         UISettings.FontName.WhenAnyValue(x => x.Value)
             .Subscribe(App.Instance.SetFont);
+        SteamWebSettings.WebApiUrl.WhenAnyValue(x => x.Value)
+            .Subscribe(url => WinAuth.SteamAuthenticator.ApiUrl = url);
         IViewModelManager.Instance.MainWindow.ApplyMenuSettings();
     }
 }

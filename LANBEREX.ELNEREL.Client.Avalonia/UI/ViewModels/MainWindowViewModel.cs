@@ -18,6 +18,7 @@ public sealed class MainWindowViewModel : ViewModelBase
         new("Accelerator", typeof(AcceleratorPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/accelerator.png"),
         new("SettingsModules", typeof(ModulesSettingsPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/modules.png"),
         new("GameAccount", typeof(GameAccountPage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/account.png"),
+        new("Authenticator", typeof(AuthenticatorHomePage), "avares://LANBEREX.ELNEREL.Client.Avalonia/UI/Assets/authenticator.png"),
     ];
 
     bool applying;
