@@ -38,6 +38,7 @@ public partial class AcceleratorPage : PageBase<LANBEREX.ELNEREL.UI.ViewModels.A
         rootPanel.Children.Add(new GameInfoPage { DataContext = new GameInfoPageViewModel() });
         rootPanel.Children.Add(new ProxySettingsPage { DataContext = new ProxySettingsWindowViewModel() });
         Content = new ScrollViewer { Content = rootPanel };
+        AddProxyService(rootPanel);
     }
 
     /// <summary>
