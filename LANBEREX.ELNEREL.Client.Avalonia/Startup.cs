@@ -59,6 +59,8 @@ public sealed class Startup
             .Subscribe(App.Instance.SetFont);
         SteamWebSettings.WebApiUrl.WhenAnyValue(x => x.Value)
             .Subscribe(url => WinAuth.SteamAuthenticator.ApiUrl = url);
+        SteamWebSettings.CommunityUrl.WhenAnyValue(x => x.Value)
+            .Subscribe(url => WinAuth.SteamAuthenticator.CommunityUrl = url);
         IViewModelManager.Instance.MainWindow.ApplyMenuSettings();
     }
 }

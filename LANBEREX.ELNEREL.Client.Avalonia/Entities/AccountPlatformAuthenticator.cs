@@ -11,6 +11,11 @@ public sealed class AccountPlatformAuthenticator
     public int Index { get; set; }
 
     /// <summary>
+    /// 记录的编号：位置加一
+    /// </summary>
+    public ushort Id => (ushort)(Index + 1);
+
+    /// <summary>
     /// 名称（UTF-8，有二级密码时为密文）
     /// </summary>
     public byte[]? Name { get; set; }

@@ -60,6 +60,7 @@ public static class AuthenticatorHelper
     public static Task<List<AuthenticatorDTO>> GetAllAuthenticatorsAsync(IEnumerable<AccountPlatformAuthenticator> source, string? password)
         => Task.Run(() => source.Select(s => new AuthenticatorDTO
         {
+            Id = s.Id,
             Name = Encoding.UTF8.GetString(Open(s, s.Name, password)),
             Value = JsonSerializer.Deserialize<Authenticator>(Open(s, s.Value, password))!,
             Created = s.Created,
@@ -67,10 +68,10 @@ public static class AuthenticatorHelper
         }).ToList());
 
     /// <summary>
-    /// 按顺序保存全部令牌，二级密码为空时不加密
+    /// 按顺序保存全部令牌（编号随位置更新），二级密码为空时不加密
     /// </summary>
     public static Task SaveAsync(IEnumerable<AuthenticatorDTO> authenticators, string? password)
-        => WriteAsync(FilePath, authenticators, password);
+        => WriteAsync(FilePath, authenticators.Select((a, i) => { a.Id = (ushort)(i + 1); return a; }), password);
 
     /// <summary>
     /// 把令牌按顺序写入文件（保存或导出），密码为空时不加密

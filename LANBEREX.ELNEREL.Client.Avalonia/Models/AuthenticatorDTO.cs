@@ -7,6 +7,11 @@ namespace LANBEREX.ELNEREL.Models;
 /// </summary>
 public sealed class AuthenticatorDTO
 {
+    /// <summary>
+    /// 保存的记录的编号（<see cref="Entities.AccountPlatformAuthenticator.Id"/>），保存时更新
+    /// </summary>
+    public ushort Id { get; set; }
+
     public required string Name { get; set; }
 
     public required Authenticator Value { get; init; }

@@ -12,5 +12,10 @@ public static class SteamWebSettings
     /// </summary>
     public static SettingsProperty<string> WebApiUrl { get; } = file.Property(nameof(WebApiUrl), "https://api.steampowered.com");
 
+    /// <summary>
+    /// Steam 社区（交易确认）
+    /// </summary>
+    public static SettingsProperty<string> CommunityUrl { get; } = file.Property(nameof(CommunityUrl), "https://steamcommunity.com");
+
     internal static void Load() => file.Load();
 }

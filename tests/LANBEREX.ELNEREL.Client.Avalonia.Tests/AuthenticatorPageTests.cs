@@ -23,7 +23,7 @@ public class AuthenticatorPageTests
 {
     static readonly byte[] SecretA = Convert.FromBase64String("cnOgv/KdpLoP6Nbh0GMkXkPXALQ="), SecretB = Convert.FromBase64String("AAECAwQFBgcICQoLDA0ODxAREhM=");
 
-    static IReadOnlyList<Window> Windows => ((IClassicDesktopStyleApplicationLifetime)App.Instance.ApplicationLifetime!).Windows;
+    internal static IReadOnlyList<Window> Windows => ((IClassicDesktopStyleApplicationLifetime)App.Instance.ApplicationLifetime!).Windows;
 
     /// <summary>
     /// Steam Guard's code for this secret at this time, as Steam computes it.
@@ -49,7 +49,7 @@ public class AuthenticatorPageTests
     /// <summary>
     /// The authenticator tab as at a new start: a fresh view model loads what is saved (answer any password first).
     /// </summary>
-    static async Task<(AuthenticatorHomePage Page, Task Loading)> OpenTabAsync()
+    internal static async Task<(AuthenticatorHomePage Page, Task Loading)> OpenTabAsync()
     {
         SteamWebSettings.WebApiUrl.Value = WebHosts.Url;
         var frame = Started.Frame(await Started.MainWindowAsync());
@@ -67,7 +67,7 @@ public class AuthenticatorPageTests
         Assert.True(await condition());
     }
 
-    static async Task<AuthenticatorItem[]> ItemsAsync(AuthenticatorHomePage page, int count)
+    internal static async Task<AuthenticatorItem[]> ItemsAsync(AuthenticatorHomePage page, int count)
     {
         await Started.Until(() => page.GetVisualDescendants().OfType<AuthenticatorItem>().Count() == count);
         await Task.Delay(50);
@@ -83,7 +83,7 @@ public class AuthenticatorPageTests
     /// <summary>
     /// Clicks the entry of the item's menu with this header.
     /// </summary>
-    static async Task ClickMenuAsync(AuthenticatorItem item, string header)
+    internal static async Task ClickMenuAsync(AuthenticatorItem item, string header)
     {
         var flyout = (MenuFlyout)item.ContextFlyout!;
         flyout.ShowAt(item);
@@ -95,7 +95,7 @@ public class AuthenticatorPageTests
     /// <summary>
     /// Waits for the dialog, types the text into it (if any), presses OK or Cancel, and returns its message.
     /// </summary>
-    static async Task<string> AnswerAsync(string? text = null, bool ok = true)
+    internal static async Task<string> AnswerAsync(string? text = null, bool ok = true)
     {
         await Started.Until(() => Windows.OfType<MessageBoxWindow>().Any());
         var dialog = Windows.OfType<MessageBoxWindow>().Last();
@@ -109,7 +109,7 @@ public class AuthenticatorPageTests
     /// <summary>
     /// Clicks the page's toolbar button with this text.
     /// </summary>
-    static void ClickToolbar(AuthenticatorHomePage page, string text)
+    internal static void ClickToolbar(AuthenticatorHomePage page, string text)
         => page.GetLogicalDescendants().OfType<Button>().Single(b => Equals(b.Content, text)).Command!.Execute(null);
 
     [AvaloniaFact]

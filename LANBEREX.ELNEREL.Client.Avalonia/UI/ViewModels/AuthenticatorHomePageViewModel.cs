@@ -4,6 +4,7 @@ using LANBEREX.ELNEREL.Helpers;
 using LANBEREX.ELNEREL.Models;
 using LANBEREX.ELNEREL.UI.Views.Pages;
 using MessagePack;
+using WinAuth;
 
 namespace LANBEREX.ELNEREL.UI.ViewModels;
 
@@ -23,8 +24,8 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
         var loaded = this.WhenAnyValue(x => x.IsLoaded);
         ShowAuthenticatorManagement = ReactiveCommand.CreateFromTask<AuthenticatorItemModel>(item => ShowExportAsync([item], item.AuthName));
         DeleteAuthAsync = ReactiveCommand.CreateFromTask<AuthenticatorItemModel>(DeleteAsync);
-        // 解绑需先由 Steam 移除令牌
-        UnbindingSteamAuthAsync = ReactiveCommand.Create<AuthenticatorItemModel>(_ => { }, Observable.Return(false));
+        UnbindingSteamAuthAsync = ReactiveCommand.CreateFromTask<AuthenticatorItemModel>(UnbindAsync);
+        ShowJoinSteamAuthenticator = ReactiveCommand.CreateFromTask(ShowJoinSteamAuthenticatorAsync, loaded);
         ShowExport = ReactiveCommand.CreateFromTask(() => ShowExportAsync(Authenticators, Strings.Auth_Export), loaded);
         ShowSteamGuardImport = ReactiveCommand.CreateFromTask(ShowSteamGuardImportAsync, loaded);
         ImportFile = ReactiveCommand.CreateFromTask(ImportFileAsync, loaded);
@@ -60,6 +61,11 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
     public ICommand ShowExport { get; }
 
     public ICommand ShowSteamGuardImport { get; }
+
+    /// <summary>
+    /// 加入新的 Steam 令牌
+    /// </summary>
+    public ICommand ShowJoinSteamAuthenticator { get; }
 
     /// <summary>
     /// 导入导出的令牌文件
@@ -143,6 +149,51 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
         });
     }
 
+    Task ShowJoinSteamAuthenticatorAsync()
+    {
+        var page = new JoinSteamAuthenticatorPage();
+        return ShowPageAsync(Strings.Auth_JoinSteamAuthenticator, page, window => page.DataContext = new JoinSteamAuthenticatorPageViewModel
+        {
+            AddAuthenticatorAsync = async authenticator =>
+            {
+                await AddAsync([authenticator]);
+                window.Close();
+            },
+        });
+    }
+
+    /// <summary>
+    /// 用恢复码由 Steam 移除令牌（未登录时先以令牌的账号登录），然后从列表中删除
+    /// </summary>
+    async Task UnbindAsync(AuthenticatorItemModel item)
+    {
+        if (item.AuthData.Value is not SteamAuthenticator authenticator)
+            return;
+        var revocationCode = await InputAsync(string.Format(Strings.Auth_InputRevocationCode, item.AuthName), isPassword: false);
+        if (string.IsNullOrWhiteSpace(revocationCode))
+            return;
+        var client = authenticator.GetClient();
+        if (!client.IsLoggedIn)
+        {
+            var steamPassword = await InputAsync(string.Format(Strings.Auth_InputSteamPassword, authenticator.AccountName), isPassword: true);
+            if (steamPassword is null)
+                return;
+            if (!await client.LoginAsync(authenticator.AccountName, steamPassword))
+            {
+                await ShowMessageAsync(string.Format(Strings.Auth_SteamRefused, client.Error));
+                return;
+            }
+        }
+        if (!await client.RemoveAuthenticatorAsync(revocationCode.Trim()))
+        {
+            await ShowMessageAsync(string.Format(Strings.Auth_SteamRefused, client.Error));
+            return;
+        }
+        Authenticators.Remove(item);
+        await SaveAsync();
+        await ShowMessageAsync(string.Format(Strings.Auth_Unbound, item.AuthName));
+    }
+
     async Task ImportFileAsync()
     {
         var path = await InputAsync(Strings.Auth_ImportFile, isPassword: false);
@@ -219,7 +270,7 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
     /// <summary>
     /// 在对话窗口中打开一个页面，关闭后返回
     /// </summary>
-    static async Task ShowPageAsync(string title, Control page, Action<Window>? opened)
+    internal static async Task ShowPageAsync(string title, Control page, Action<Window>? opened)
     {
         using var activity = MainWindowUiActivity.Enter();
         var window = new Window

@@ -16,8 +16,8 @@ public sealed class AuthenticatorItemModel : ReactiveObject
         this.home = home;
         CopyCode = ReactiveCommand.Create(() => App.Instance.CopyToClipboardCommandCore(AuthData.Value.CurrentCode));
         EditAuthNameAsync = ReactiveCommand.CreateFromTask(EditNameAsync);
-        // 确认交易与扫码登录尚未接入
-        ShowSteamTradeWindow = ReactiveCommand.Create(() => { }, Observable.Return(false));
+        ShowSteamTradeWindow = ReactiveCommand.CreateFromTask(ShowTradeAsync);
+        // 扫码登录尚未接入
         ShowSteamQrLoginWindow = ReactiveCommand.Create(() => { }, Observable.Return(false));
     }
 
@@ -72,6 +72,26 @@ public sealed class AuthenticatorItemModel : ReactiveObject
     {
         Code = AuthData.Value.CurrentCode;
         SecondsLeft = 30 - (int)(AuthData.Value.ServerTime / 1000 % 30);
+    }
+
+    /// <summary>
+    /// 打开交易确认窗口；窗口打开期间，其中登录的令牌登记在 <see cref="AuthenticatorSavedSteamAccounts"/>
+    /// </summary>
+    async Task ShowTradeAsync()
+    {
+        if (AuthData.Value is not SteamAuthenticator authenticator)
+            return;
+        var id = AuthData.Id;
+        AuthenticatorSavedSteamAccounts.TrackLiveAuthenticator(id, authenticator);
+        try
+        {
+            await AuthenticatorHomePageViewModel.ShowPageAsync(Strings.SteamTrade,
+                new Views.Pages.SteamTradePage { DataContext = new SteamTradePageViewModel(authenticator, home.SaveAsync) }, null);
+        }
+        finally
+        {
+            AuthenticatorSavedSteamAccounts.UntrackLiveAuthenticator(id, authenticator);
+        }
     }
 
     async Task EditNameAsync()

@@ -27,6 +27,7 @@ public partial class AuthenticatorHomePage
             Margin = new Thickness(0, 0, 0, 12),
             Children =
             {
+                ToolbarButton("Res.Auth_JoinSteamAuthenticator", nameof(AuthenticatorHomePageViewModel.ShowJoinSteamAuthenticator)),
                 ToolbarButton("Res.Auth_SteamGuardImport", nameof(AuthenticatorHomePageViewModel.ShowSteamGuardImport)),
                 ToolbarButton("Res.Auth_ImportFile", nameof(AuthenticatorHomePageViewModel.ImportFile)),
                 ToolbarButton("Res.Auth_Export", nameof(AuthenticatorHomePageViewModel.ShowExport)),

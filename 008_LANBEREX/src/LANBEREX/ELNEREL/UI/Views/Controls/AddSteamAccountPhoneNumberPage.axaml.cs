@@ -1,10 +1,7 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
-using LANBEREX.ELNEREL.Client.Avalonia.Controls;
-using LANBEREX.ELNEREL.Client.Avalonia.Extensions;
 using LANBEREX.ELNEREL.UI.ViewModels;
-using LANBEREX.ELNEREL.Client.Resources.Strings;
 
 namespace LANBEREX.ELNEREL.UI.Views.Controls;
 
