@@ -80,7 +80,8 @@ public sealed class SteamTradePage : UserControl
                 },
             },
         };
-        Content = new Panel { Children = { login, confirmations } };
+        // 登录前后同样高，列表不受登录表单的高度所限
+        Content = new Panel { MinHeight = 320, Children = { login, confirmations } };
         Loaded += async (_, _) =>
         {
             if (DataContext is SteamTradePageViewModel viewModel)
