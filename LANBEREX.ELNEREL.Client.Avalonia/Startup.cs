@@ -1,4 +1,5 @@
 using LANBEREX.ELNEREL.Settings;
+using LANBEREX.SteamClient.Services;
 
 namespace LANBEREX.ELNEREL;
 
@@ -26,10 +27,11 @@ public sealed class Startup
         Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LANBEREX.ELNEREL");
 
     /// <summary>
-    /// 从数据文件夹加载设置
+    /// 创建程序的服务，从数据文件夹加载设置
     /// </summary>
     public Task InitAsync(CancellationToken token) => Dispatcher.UIThread.InvokeAsync(() =>
     {
+        Ioc.Register<ISteamAccountService>(new SteamAccountService());
         GeneralSettings.Load();
         UISettings.Load();
         ProxySettings.Load();

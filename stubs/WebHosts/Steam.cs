@@ -132,7 +132,8 @@ public static class Steam
 
     /// <summary>
     /// IAuthenticationService: a login with the account's name and its password (encrypted with the server's RSA key),
-    /// then its authenticator's code where it has one; the tokens are then polled for.
+    /// then its authenticator's code where it has one; the tokens are then polled for; a refresh token of the account
+    /// gets a new access token.
     /// </summary>
     static void MapAuthenticationService(WebApplication app)
     {
@@ -191,6 +192,13 @@ public static class Steam
             State.AuthSessions.TryRemove(id, out _);
             var (access, refresh) = State.IssueTokens(session.Account);
             return Ok(new { refresh_token = refresh, access_token = access, account_name = session.Account.Name });
+        });
+        app.MapPost("/IAuthenticationService/GenerateAccessTokenForApp/v1", async (HttpContext context) =>
+        {
+            var args = await ArgsAsync(context.Request);
+            if (State.Validate(args("refresh_token"), "derive") is not { } account || args("steamid") != account.SteamId.ToString())
+                return Fail(context, 15, "Access denied");
+            return Ok(new { access_token = State.IssueTokens(account).Access });
         });
     }
 
