@@ -19,6 +19,7 @@ global using LANBEREX.ELNEREL.UI.ViewModels;
 global using LANBEREX.ELNEREL.UI.ViewModels.Abstractions;
 global using LANBEREX.ELNEREL.UI.Views.Windows;
 global using LANBEREX.SteamClient.Enums;
+global using LANBEREX.SteamClient.Services;
 global using MemoryPack;
 global using MessagePack;
 global using ReactiveUI.SourceGenerators;

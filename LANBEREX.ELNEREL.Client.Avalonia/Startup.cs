@@ -32,6 +32,7 @@ public sealed class Startup
     public Task InitAsync(CancellationToken token) => Dispatcher.UIThread.InvokeAsync(() =>
     {
         Ioc.Register<ISteamAccountService>(new SteamAccountService());
+        Ioc.Register<ISteamSavedAccountProvider>(new AuthenticatorSavedSteamAccounts());
         GeneralSettings.Load();
         UISettings.Load();
         ProxySettings.Load();

@@ -8,6 +8,7 @@ namespace LANBEREX.ELNEREL.UI;
 public enum ToastIcon
 {
     Error = NotificationType.Error,
+    Info = NotificationType.Information,
 }
 
 /// <summary>

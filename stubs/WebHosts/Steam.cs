@@ -13,7 +13,7 @@ using Microsoft.Extensions.Configuration;
 /// <summary>
 /// Steam's servers.
 /// </summary>
-public static class Steam
+public static partial class Steam
 {
     /// <summary>
     /// How far Steam's clock runs ahead of this machine's.
@@ -37,6 +37,7 @@ public static class Steam
         MapAuthenticationService(app);
         MapPhoneService(app);
         MapCommunity(app);
+        MapLoginImport(app);
         app.MapGet("/stand-in/messages", () => State.Messages.ToArray());
     }
 

@@ -26,6 +26,7 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
         DeleteAuthAsync = ReactiveCommand.CreateFromTask<AuthenticatorItemModel>(DeleteAsync);
         UnbindingSteamAuthAsync = ReactiveCommand.CreateFromTask<AuthenticatorItemModel>(UnbindAsync);
         ShowJoinSteamAuthenticator = ReactiveCommand.CreateFromTask(ShowJoinSteamAuthenticatorAsync, loaded);
+        ShowSteamLoginImport = ReactiveCommand.CreateFromTask(ShowSteamLoginImportAsync, loaded);
         ShowExport = ReactiveCommand.CreateFromTask(() => ShowExportAsync(Authenticators, Strings.Auth_Export), loaded);
         ShowSteamGuardImport = ReactiveCommand.CreateFromTask(ShowSteamGuardImportAsync, loaded);
         ImportFile = ReactiveCommand.CreateFromTask(ImportFileAsync, loaded);
@@ -66,6 +67,11 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
     /// 加入新的 Steam 令牌
     /// </summary>
     public ICommand ShowJoinSteamAuthenticator { get; }
+
+    /// <summary>
+    /// 登录 Steam，把账号的令牌移入本程序或加入新令牌
+    /// </summary>
+    public ICommand ShowSteamLoginImport { get; }
 
     /// <summary>
     /// 导入导出的令牌文件
@@ -160,6 +166,13 @@ public sealed class AuthenticatorHomePageViewModel : ViewModelBase
                 window.Close();
             },
         });
+    }
+
+    async Task ShowSteamLoginImportAsync()
+    {
+        using var viewModel = new SteamLoginImportPageViewModel { AddAuthenticatorAsync = authenticator => AddAsync([authenticator]) };
+        await ShowPageAsync(SteamLoginImportPageViewModel.Name, new SteamLoginImportPage { DataContext = viewModel }, null);
+        viewModel.Deactivation();
     }
 
     /// <summary>

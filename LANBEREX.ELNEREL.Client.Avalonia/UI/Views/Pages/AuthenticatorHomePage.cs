@@ -28,6 +28,7 @@ public partial class AuthenticatorHomePage
             Children =
             {
                 ToolbarButton("Res.Auth_JoinSteamAuthenticator", nameof(AuthenticatorHomePageViewModel.ShowJoinSteamAuthenticator)),
+                ToolbarButton("Res.Auth_SteamLoginImport", nameof(AuthenticatorHomePageViewModel.ShowSteamLoginImport)),
                 ToolbarButton("Res.Auth_SteamGuardImport", nameof(AuthenticatorHomePageViewModel.ShowSteamGuardImport)),
                 ToolbarButton("Res.Auth_ImportFile", nameof(AuthenticatorHomePageViewModel.ImportFile)),
                 ToolbarButton("Res.Auth_Export", nameof(AuthenticatorHomePageViewModel.ShowExport)),

@@ -1,8 +1,7 @@
-using SteamKit2;
 using System.Text.Json;
 using WinAuth;
 
-namespace BD.ELNEREL.UI.ViewModels;
+namespace LANBEREX.ELNEREL.UI.ViewModels;
 
 public sealed partial class SteamLoginImportPageViewModel : ViewModelBase
 {
@@ -25,24 +24,24 @@ public sealed partial class SteamLoginImportPageViewModel : ViewModelBase
     bool requiresAuthenticatorStatus;
     string? sessionId;
 
-    [Reactive] public bool IsLoading { get; set; }
-    [Reactive] public int SelectIndex { get; set; } = TAB_INDEX_LOGIN;
-    [Reactive] public SteamLoginViewModel Login { get; private set; }
+    [Reactive] public partial bool IsLoading { get; set; }
+    [Reactive] public partial int SelectIndex { get; set; } = TAB_INDEX_LOGIN;
+    [Reactive] public partial SteamLoginViewModel Login { get; private set; }
 
     WinAuth.SteamAuthenticator.EnrollState _enrollState = new WinAuth.SteamAuthenticator.EnrollState();
 
     [Reactive]
-    public string? PhoneCodeText { get; set; }
+    public partial string? PhoneCodeText { get; set; }
 
     [Reactive]
-    public string? RevocationCodeText { get; set; }
+    public partial string? RevocationCodeText { get; set; }
 
     [Reactive]
-    public string? PhoneNumberText { get; set; }
+    public partial string? PhoneNumberText { get; set; }
 
 
     [Reactive]
-    public bool IsVerifyAccountPhone { get; set; }
+    public partial bool IsVerifyAccountPhone { get; set; }
 
     public SteamLoginImportPageViewModel()
     {

@@ -1,4 +1,6 @@
-using Authenticator.Avalonia.Extensions;
+using LANBEREX.ELNEREL.Helpers;
+using System.Net;
+using System.Text.Json;
 using WinAuth;
 
 namespace LANBEREX.ELNEREL.UI.ViewModels;
@@ -109,7 +111,7 @@ internal sealed class AuthenticatorSavedSteamAccounts :
             };
             if (!await IWindowManager.Instance.ShowTaskDialogAsync(
                     prompt,
-                    LANBEREX.ELNEREL.Client.Resources.Strings.Title_InputAuthPassword))
+                    Strings.Auth_InputSecondaryPassword))
             {
                 throw new InvalidOperationException("已取消解锁令牌；可以返回其他登录方式或重新读取令牌。");
             }
@@ -326,16 +328,20 @@ internal sealed class AuthenticatorSavedSteamAccounts :
         // The value is "steamid||token" URL-escaped, so "||" is sent as "%7C%7C".
         var cookieValue = Uri.EscapeDataString($"{steamIdText}||{accessToken}");
         var cookies = new CookieContainer();
-        foreach (var domain in new[] { "steamcommunity.com", "steampowered.com" })
+        // The community's address is the setting (https://steamcommunity.com unless pointed elsewhere); cookies are
+        // secure only over https.
+        var community = new Uri(Settings.SteamWebSettings.CommunityUrl.Value);
+        var secure = community.Scheme == Uri.UriSchemeHttps;
+        foreach (var domain in new[] { community.Host, "steampowered.com" })
         {
             cookies.Add(new Cookie("steamLoginSecure", cookieValue, "/", domain)
             {
-                Secure = true,
+                Secure = secure,
                 HttpOnly = true
             });
             cookies.Add(new Cookie("sessionid", sessionId, "/", domain)
             {
-                Secure = true
+                Secure = secure
             });
         }
 
@@ -349,19 +355,19 @@ internal sealed class AuthenticatorSavedSteamAccounts :
         };
         using var client = new HttpClient(handler);
         using var response = await client.GetAsync(
-            "https://steamcommunity.com/my/",
+            new Uri(community, "/my/"),
             cancellationToken).ConfigureAwait(false);
         var location = response.Headers.Location;
         var locationValue = location?.IsAbsoluteUri == true
             ? location.AbsolutePath
             : location?.OriginalString;
         var status = (int)response.StatusCode;
-        // Accepts only a 3xx whose target is on https steamcommunity.com:443 and is /id/…,
+        // Accepts only a 3xx whose target is on the community's scheme, host and port and is /id/…,
         // /profiles/<id> or /profiles/<id>/…. For id 123, "/profiles/123" passes and
         // "/profiles/1234" fails.
         if (status < 300 || status >= 400 || locationValue is null ||
-            (location!.IsAbsoluteUri && (location.Scheme != Uri.UriSchemeHttps ||
-                location.Host != "steamcommunity.com" || location.Port != 443)) ||
+            (location!.IsAbsoluteUri && (location.Scheme != community.Scheme ||
+                location.Host != community.Host || location.Port != community.Port)) ||
             (!locationValue.StartsWith(
                     "/id/",
                     StringComparison.OrdinalIgnoreCase) &&

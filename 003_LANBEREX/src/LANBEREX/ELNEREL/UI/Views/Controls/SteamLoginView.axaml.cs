@@ -48,7 +48,7 @@ public partial class SteamLoginView : ReactiveUserControl<SteamLoginViewModel>
         // (default, default), which the switch ignores. With SelectMany, overlapping checks are
         // merged, so a slower earlier check can arrive after a later one.
         vm.WhenAnyValue(v => v.Bind.Result)
-                 .SelectMany<SteamLoginResult?, (SteamLoginResult? ResultType, SteamLoginResultBindVO? BindAccount)>
+                 .SelectMany<SteamLoginResult?, (EResultType? ResultType, SteamLoginResultBindVO? BindAccount)>
                  (async value =>
                  {
                      if (value is not null &&
