@@ -31,6 +31,8 @@ public class AcceleratorPageTests
             window.GetVisualDescendants().OfType<FANavigationView>().First().SelectedItem =
                 IViewModelManager.Instance.MainWindow.TabItems.Single(t => t.Name == "Accelerator");
         await Started.Until(() => frame.Content is AcceleratorPage page && page.GetVisualDescendants().OfType<DnsListEditor>().Any());
+        // The groups, read again at each start, are shown at the next layout pass.
+        window.UpdateLayout();
         return (window, (AcceleratorPage)frame.Content!);
     }
 

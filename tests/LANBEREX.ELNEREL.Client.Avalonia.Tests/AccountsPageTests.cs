@@ -4,7 +4,6 @@ using System.Text.Json.Nodes;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
 using Avalonia.Input.Platform;
@@ -298,28 +297,19 @@ public class AccountsPageTests
         Assert.Equal([true, true, false], Tiles(share!).Select(t => Switch(t.Title!).IsChecked == true));
 
         // Clicks reach the switches and buttons in the rows that can be dragged.
-        void ClickAt(Control control)
-        {
-            window.MouseDown(Center(control, window), MouseButton.Left);
-            window.MouseUp(Center(control, window), MouseButton.Left);
-        }
-        ClickAt(Switch("LIVING-ROOM-PC"));
+        await Started.ClickAsync(window, Switch("LIVING-ROOM-PC"));
         Assert.Equal([("LIVING-ROOM-PC", true), ("CAROL-LAPTOP", false), ("STEAMDECK", true)], Saved());
-        ClickAt(Switch("STEAMDECK"));
+        await Started.ClickAsync(window, Switch("STEAMDECK"));
         Assert.Equal([("LIVING-ROOM-PC", true), ("CAROL-LAPTOP", false), ("STEAMDECK", false)], Saved());
 
         var laptop = Tile(share!, "CAROL-LAPTOP");
-        ClickAt(laptop.GetVisualDescendants().OfType<Button>().Single(b => b.Flyout is not null));
+        await Started.ClickAsync(window, laptop.GetVisualDescendants().OfType<Button>().Single(b => b.Flyout is not null));
         Assert.True(laptop.MoreFlyout!.IsOpen);
         Click(laptop.MoreFlyout, laptop, Strings.Text_Delete);
         await Started.Until(() => Tiles(share!).Count() == 2);
         Assert.Equal([("LIVING-ROOM-PC", true), ("STEAMDECK", false)], Saved());
 
-        window.UpdateLayout();
-        var from = Center(Tile(share!, "LIVING-ROOM-PC"), window);
-        window.MouseDown(from, MouseButton.Left);
-        window.MouseMove(Center(Tile(share!, "STEAMDECK"), window));
-        window.MouseUp(Center(Tile(share!, "LIVING-ROOM-PC"), window), MouseButton.Left);
+        await Started.DragAsync(window, Tile(share!, "LIVING-ROOM-PC"), Tile(share!, "STEAMDECK"));
         Assert.Equal([("STEAMDECK", false), ("LIVING-ROOM-PC", true)], Saved());
 
         share!.FindLogicalAncestorOfType<FAContentDialog>()!.Hide();

@@ -70,7 +70,7 @@ public class AuthenticatorPageTests
     static async Task<AuthenticatorItem[]> ItemsAsync(AuthenticatorHomePage page, int count)
     {
         await Started.Until(() => page.GetVisualDescendants().OfType<AuthenticatorItem>().Count() == count);
-        await Task.Delay(50);
+        page.UpdateLayout();
         // In the order they are shown: rows, then left to right.
         var items = page.GetVisualDescendants().OfType<AuthenticatorItem>()
             .OrderBy(i => i.TranslatePoint(default, page)!.Value.Y).ThenBy(i => i.TranslatePoint(default, page)!.Value.X).ToArray();

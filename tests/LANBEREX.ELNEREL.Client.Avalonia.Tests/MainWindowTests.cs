@@ -1,8 +1,12 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Threading;
 using Avalonia.VisualTree;
 using FluentAvalonia.UI.Controls;
 using FluentAvalonia.UI.Windowing;
@@ -63,6 +67,55 @@ public static class Started
             await Task.Delay(20);
         Assert.True(condition());
     }
+
+    /// <summary>
+    /// Scrolls the control into view (in each scroll viewer around it), then waits until it has settled (the pending
+    /// work and a frame, as a mouse event runs first, move it no more) and is what the window finds at this point of
+    /// it (its centre unless given): no entrance animation, scrolling or overlay in the way. Returns the point.
+    /// </summary>
+    public static async Task<Point> HitAsync(TopLevel window, Control control, Point? point = null)
+    {
+        Point? at = null;
+        await Until(() =>
+        {
+            Dispatcher.UIThread.RunJobs();
+            AvaloniaHeadlessPlatform.ForceRenderTimerTick();
+            Dispatcher.UIThread.RunJobs();
+            foreach (var scroller in control.GetVisualAncestors().OfType<ScrollContentPresenter>())
+            {
+                window.UpdateLayout();
+                scroller.BringDescendantIntoView(control, new Rect(control.Bounds.Size));
+            }
+            window.UpdateLayout();
+            var last = at;
+            at = control.TranslatePoint(point ?? new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window);
+            return at == last && at is { } p && new Rect(window.ClientSize).Contains(p)
+                && window.InputHitTest(p) is Visual hit && (hit == control || control.IsVisualAncestorOf(hit));
+        });
+        return at!.Value;
+    }
+
+    /// <summary>
+    /// Clicks the control with the mouse once the click would reach it (see <see cref="HitAsync"/>).
+    /// </summary>
+    public static async Task ClickAsync(TopLevel window, Control control, Point? point = null, MouseButton button = MouseButton.Left, RawInputModifiers modifiers = RawInputModifiers.None)
+    {
+        var at = await HitAsync(window, control, point);
+        window.MouseDown(at, button, modifiers);
+        window.MouseUp(at, button, modifiers);
+    }
+
+    /// <summary>
+    /// Drags the control with the mouse onto the other's place, pressed once the mouse reaches both.
+    /// </summary>
+    public static async Task DragAsync(TopLevel window, Control from, Control to)
+    {
+        await HitAsync(window, to);
+        window.MouseDown(await HitAsync(window, from), MouseButton.Left);
+        var at = await HitAsync(window, to);
+        window.MouseMove(at);
+        window.MouseUp(at, MouseButton.Left);
+    }
 }
 
 public class MainWindowTests
@@ -98,7 +151,9 @@ public class MainWindowTests
         var viewModel = page.ViewModel;
         page.IsPaneOpen = true;
         page.FindControl<TabStrip>("Tabs")!.SelectedIndex = 2;
-        await Task.Delay(1000); // the page's entrance and the selected tab's bring-into-view settle first
+        // The selected tab's bring-into-view, posted once it is laid out, is done before the page is scrolled.
+        window.UpdateLayout();
+        Dispatcher.UIThread.RunJobs();
         page.PageScroller!.Offset = new Vector(0, 400);
 
         // While a dialog is open the window stays.

@@ -1,4 +1,3 @@
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
@@ -76,10 +75,7 @@ public class NoticeFlyoutTests
             await Started.Until(() => Shown(flyout).Length == 2);
 
             var button = Shown(flyout)[0];
-            var popup = (TopLevel)TopLevel.GetTopLevel(button)!;
-            var center = button.TranslatePoint(new Point(button.Bounds.Width / 2, button.Bounds.Height / 2), popup)!.Value;
-            popup.MouseDown(center, MouseButton.Left);
-            popup.MouseUp(center, MouseButton.Left);
+            await Started.ClickAsync(TopLevel.GetTopLevel(button)!, button);
 
             var url = WebHosts.Url + "/notices/2";
             Assert.Equal([url], platform.Opened);

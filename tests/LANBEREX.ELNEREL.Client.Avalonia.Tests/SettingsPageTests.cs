@@ -1,10 +1,7 @@
 using System.Text.Json.Nodes;
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.LogicalTree;
 using Avalonia.Media;
@@ -33,7 +30,7 @@ public class SettingsPageTests
         if (frame.Content is not SettingsPage)
             frame.Navigate(typeof(SettingsPage));
         var page = (Settings_UI)((ScrollViewer)((SettingsPage)frame.Content!).Content!).Content!;
-        await Task.Delay(50);
+        window.UpdateLayout();
         return (window, page);
     }
 
@@ -201,9 +198,7 @@ public class SettingsPageTests
         var (window, page) = await SettingsTabAsync();
         var list = page.GetLogicalDescendants().OfType<ItemsControl>().Single(i => i.Classes.Contains("DraggableOrder"));
         ((FASettingsExpander)list.FindLogicalAncestorOfType<FASettingsExpanderItem>()!.Parent!).IsExpanded = true;
-        await Task.Delay(100);
-        list.BringIntoView();
-        await Task.Delay(300);
+        window.UpdateLayout();
         var before = Tabs.Select(t => t.Name).ToArray();
         // Each row shows the tab's name as the menu shows it, in the current language.
         string?[] RowNames() => Tabs.Select((_, i) => list.ContainerFromIndex(i)?.GetVisualDescendants().OfType<TextBlock>().FirstOrDefault()?.Text).ToArray();
@@ -213,15 +208,8 @@ public class SettingsPageTests
         await Started.Until(() => RowNames().Contains("Settings"));
         UISettings.Language.Value = "zh-Hans";
         await Started.Until(() => RowNames().SequenceEqual(Tabs.Select(t => t.Header)));
-        Point Center(int index)
-        {
-            var row = list.ContainerFromIndex(index)!;
-            return row.TranslatePoint(new Point(row.Bounds.Width / 2, row.Bounds.Height / 2), window)!.Value;
-        }
 
-        window.MouseDown(Center(0), MouseButton.Left);
-        window.MouseMove(Center(1));
-        window.MouseUp(Center(1), MouseButton.Left);
+        await Started.DragAsync(window, list.ContainerFromIndex(0)!, list.ContainerFromIndex(1)!);
 
         string[] after = [before[1], before[0], .. before[2..]];
         Assert.Equal(after, Tabs.Select(t => t.Name));
