@@ -166,7 +166,7 @@ public class SteamAuthenticatorJobsTests
 
         // The join goes on: the authenticator is added and its code sent to the new number.
         await SmsAsync("+8613800000202", "authenticator");
-        Assert.Equal(1, ((JoinSteamAuthenticatorPageViewModel)join.DataContext!).PageIndex);
+        await Started.Until(() => ((JoinSteamAuthenticatorPageViewModel)join.DataContext!).PageIndex == 1);
         Windows.Single(w => w.Content is Border { Child: JoinSteamAuthenticatorPage }).Close();
     }
 
