@@ -43,6 +43,7 @@ public sealed class Startup
         ModuleSettings.Load();
         GameAccountSettings.Load();
         SteamWebSettings.Load();
+        ScreenCaptureSettings.Load();
     }, DispatcherPriority.Normal, token).GetTask();
 
     /// <summary>

@@ -16,6 +16,7 @@ public static partial class WebHostsServer
         // Each server's routes (one file each) are mapped here.
         Notices.Map(app);
         Steam.Map(app);
+        Steam.MapQrLogin(app);
         return app;
     }
 }

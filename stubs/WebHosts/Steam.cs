@@ -13,7 +13,7 @@ using Microsoft.Extensions.Configuration;
 /// <summary>
 /// Steam's servers.
 /// </summary>
-public static class Steam
+public static partial class Steam
 {
     /// <summary>
     /// How far Steam's clock runs ahead of this machine's.
@@ -185,6 +185,8 @@ public static class Steam
         app.MapPost("/IAuthenticationService/PollAuthSessionStatus/v1", async (HttpContext context) =>
         {
             var args = await ArgsAsync(context.Request);
+            if (QrSessions.TryGetValue(ulong.TryParse(args("client_id"), out var qrId) ? qrId : 0, out var qr))
+                return PollQrSession(context, args, qr);
             if (!State.AuthSessions.TryGetValue(ulong.TryParse(args("client_id"), out var id) ? id : 0, out var session) || args("request_id") != session.RequestId)
                 return Fail(context, 9, "No such login");
             if (session.NeedsCode)

@@ -17,8 +17,7 @@ public sealed class AuthenticatorItemModel : ReactiveObject
         CopyCode = ReactiveCommand.Create(() => App.Instance.CopyToClipboardCommandCore(AuthData.Value.CurrentCode));
         EditAuthNameAsync = ReactiveCommand.CreateFromTask(EditNameAsync);
         ShowSteamTradeWindow = ReactiveCommand.CreateFromTask(ShowTradeAsync);
-        // 扫码登录尚未接入
-        ShowSteamQrLoginWindow = ReactiveCommand.Create(() => { }, Observable.Return(false));
+        ShowSteamQrLoginWindow = ReactiveCommand.CreateFromTask(ShowQrLoginAsync);
     }
 
     public AuthenticatorDTO AuthData { get; }
@@ -92,6 +91,24 @@ public sealed class AuthenticatorItemModel : ReactiveObject
         {
             AuthenticatorSavedSteamAccounts.UntrackLiveAuthenticator(id, authenticator);
         }
+    }
+
+    /// <summary>
+    /// 打开扫码登录窗口；其中刷新的登录（令牌的 SessionData）在窗口关闭后保存
+    /// </summary>
+    async Task ShowQrLoginAsync()
+    {
+        if (AuthData.Value is not SteamAuthenticator authenticator)
+            return;
+        var sessionData = authenticator.SessionData;
+        var viewModel = new SteamQrLoginPageViewModel(this);
+        await AuthenticatorHomePageViewModel.ShowPageAsync(Strings.SteamQrLogin, new Views.Pages.SteamQrLoginPage { DataContext = viewModel }, window =>
+        {
+            window.Closing += viewModel.OnClosing;
+            window.Closed += (_, _) => viewModel.Dispose();
+        });
+        if (authenticator.SessionData != sessionData)
+            await home.SaveAsync();
     }
 
     async Task EditNameAsync()

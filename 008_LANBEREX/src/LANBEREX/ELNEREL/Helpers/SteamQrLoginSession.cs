@@ -4,7 +4,7 @@ using System.Text;
 using System.Text.Json;
 using LANBEREX.SteamClient.Services;
 using WinAuth;
-using WinAuth.SteamClient;
+using static WinAuth.SteamClient;
 
 namespace LANBEREX.ELNEREL.Helpers;
 

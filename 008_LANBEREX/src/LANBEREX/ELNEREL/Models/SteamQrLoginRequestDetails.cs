@@ -1,3 +1,6 @@
+using System.Globalization;
+using LANBEREX.SteamClient.Models;
+
 namespace LANBEREX.ELNEREL.Models;
 
 public sealed class SteamQrLoginRequestDetails
@@ -8,9 +11,9 @@ public sealed class SteamQrLoginRequestDetails
         HasDeviceName = !string.IsNullOrWhiteSpace(info.DeviceFriendlyName);
         Platform = info.PlatformType switch
         {
-            EAuthTokenPlatformType.SteamClient => "Steam 桌面客户端",
-            EAuthTokenPlatformType.WebBrowser => "网页浏览器",
-            EAuthTokenPlatformType.MobileApp => "移动应用",
+            EAuthTokenPlatformType.KEauthTokenPlatformTypeSteamClient => "Steam 桌面客户端",
+            EAuthTokenPlatformType.KEauthTokenPlatformTypeWebBrowser => "网页浏览器",
+            EAuthTokenPlatformType.KEauthTokenPlatformTypeMobileApp => "移动应用",
             _ => "Steam 未提供设备类型"
         };
         Location = string.Join(" / ", new[] { info.Country, info.State, info.City }.Where(x => !string.IsNullOrWhiteSpace(x)));
@@ -23,13 +26,13 @@ public sealed class SteamQrLoginRequestDetails
         HasIpAddress = !string.IsNullOrWhiteSpace(info.Ip);
         // Must list the same cases as the Platform switch above, or HasPlatform would mark
         // placeholder text as provided.
-        HasPlatform = info.PlatformType is EAuthTokenPlatformType.SteamClient or EAuthTokenPlatformType.WebBrowser or EAuthTokenPlatformType.MobileApp;
+        HasPlatform = info.PlatformType is EAuthTokenPlatformType.KEauthTokenPlatformTypeSteamClient or EAuthTokenPlatformType.KEauthTokenPlatformTypeWebBrowser or EAuthTokenPlatformType.KEauthTokenPlatformTypeMobileApp;
         IpAddress = Display(info.Ip);
         LoginHistory = info.HasLoginHistory
             ? info.LoginHistory switch
             {
-                EAuthSessionSecurityHistory.Succeeded => "此 IP 曾成功登录此账号",
-                EAuthSessionSecurityHistory.None => "此 IP 没有成功登录此账号的历史",
+                EAuthSessionSecurityHistory.KEauthSessionSecurityHistoryUsedPreviously => "此 IP 曾成功登录此账号",
+                EAuthSessionSecurityHistory.KEauthSessionSecurityHistoryNoPriorHistory => "此 IP 没有成功登录此账号的历史",
                 _ => null
             }
             : null;
@@ -44,8 +47,8 @@ public sealed class SteamQrLoginRequestDetails
         string? history = info.HasLoginHistory
             ? info.LoginHistory switch
             {
-                EAuthSessionSecurityHistory.Succeeded => "IP 曾登录",
-                EAuthSessionSecurityHistory.None => "IP 无登录记录",
+                EAuthSessionSecurityHistory.KEauthSessionSecurityHistoryUsedPreviously => "IP 曾登录",
+                EAuthSessionSecurityHistory.KEauthSessionSecurityHistoryNoPriorHistory => "IP 无登录记录",
                 _ => null
             }
             : null;
@@ -61,11 +64,11 @@ public sealed class SteamQrLoginRequestDetails
         // Keyed on the presence bit and a known enum value, while the text below falls back to a
         // placeholder for any other value. The flag therefore tells whether the text is real.
         HasRequestedPersistence = info.HasRequestedPersistence &&
-            info.RequestedPersistence is ESessionPersistence.Ephemeral or ESessionPersistence.Persistent;
+            info.RequestedPersistence is ESessionPersistence.KEsessionPersistenceEphemeral or ESessionPersistence.KEsessionPersistencePersistent;
         RequestedPersistence = info.RequestedPersistence switch
         {
-            ESessionPersistence.Ephemeral => "目标设备请求临时登录",
-            ESessionPersistence.Persistent => "目标设备请求保持登录",
+            ESessionPersistence.KEsessionPersistenceEphemeral => "目标设备请求临时登录",
+            ESessionPersistence.KEsessionPersistencePersistent => "目标设备请求保持登录",
             _ => "Steam 未提供保持登录偏好"
         };
         // A flag counts only when its Has* presence bit is set too, so an unset field never raises
@@ -73,7 +76,7 @@ public sealed class SteamQrLoginRequestDetails
         IsRiskReported =
             (info.HasRequestorLocationMismatch && info.RequestorLocationMismatch)
             || (info.HasHighUsageLogin && info.HighUsageLogin)
-            || (info.HasLoginHistory && info.LoginHistory == EAuthSessionSecurityHistory.None);
+            || (info.HasLoginHistory && info.LoginHistory == EAuthSessionSecurityHistory.KEauthSessionSecurityHistoryNoPriorHistory);
         RiskSummary = IsRiskReported ? "请特别核实此登录请求" : "请确认这是你本人发起的登录";
         RequestId = challenge.ClientId.ToString(CultureInfo.InvariantCulture);
         ProtocolVersion = challenge.Version.ToString(CultureInfo.InvariantCulture);

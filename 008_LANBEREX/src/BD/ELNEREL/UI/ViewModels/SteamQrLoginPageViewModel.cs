@@ -1,13 +1,17 @@
+using System.Buffers.Binary;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Security.Cryptography;
 using System.Text.Json;
-using BD.SteamClient.Models;
-using BD.ELNEREL.Helpers;
-using BD.ELNEREL.Models;
-using BD.ELNEREL.UI.ViewModels.Abstractions;
-using SteamKit2;
+using Google.Protobuf;
+using LANBEREX.SteamClient.Models;
+using LANBEREX.SteamClient.Services;
+using LANBEREX.ELNEREL.Helpers;
+using LANBEREX.ELNEREL.Models;
+using LANBEREX.ELNEREL.UI.ViewModels.Abstractions;
 using WinAuth;
 
-namespace BD.ELNEREL.UI.ViewModels;
+namespace LANBEREX.ELNEREL.UI.ViewModels;
 
 public sealed partial class SteamQrLoginPageViewModel : WindowViewModel
 {
@@ -82,25 +86,25 @@ public sealed partial class SteamQrLoginPageViewModel : WindowViewModel
     public ObservableCollection<SteamLoginQrChallenge> Challenges { get; }
 
     [Reactive]
-    public bool IsBusy { get; set; }
+    public partial bool IsBusy { get; set; }
 
     [Reactive]
-    public bool IsApproved { get; set; }
+    public partial bool IsApproved { get; set; }
 
     [Reactive]
-    public bool HasSavedSession { get; private set; }
+    public partial bool HasSavedSession { get; private set; }
 
     [Reactive]
-    public bool PersistentLogin { get; set; }
+    public partial bool PersistentLogin { get; set; }
 
     [Reactive]
-    public SteamLoginQrChallenge? SelectedChallenge { get; set; }
+    public partial SteamLoginQrChallenge? SelectedChallenge { get; set; }
 
     [Reactive]
-    public SteamQrLoginRequestDetails? RequestDetails { get; private set; }
+    public partial SteamQrLoginRequestDetails? RequestDetails { get; private set; }
 
     [Reactive]
-    public string? Status { get; private set; }
+    public partial string? Status { get; private set; }
 
     public bool HasMultipleChallenges => Challenges.Count > 1;
 
@@ -150,6 +154,146 @@ public sealed partial class SteamQrLoginPageViewModel : WindowViewModel
         HasSavedSession = false;
         ClearReview();
         Status = message;
+    }
+
+    /// <summary>
+    /// Reads the screen, lists the Steam sign-in requests found there and selects the first.
+    /// </summary>
+    async Task ScanScreenAsync()
+    {
+        if (!CanScan || !ValidateSavedSession())
+            return;
+        IsBusy = true;
+        Status = "正在识别屏幕上的二维码……";
+        try
+        {
+            var challenges = await SteamLoginQrScreenScanner.ScanAsync(lifetimeToken);
+            Challenges.Clear();
+            foreach (var challenge in challenges)
+                Challenges.Add(challenge);
+            SelectedChallenge = Challenges.FirstOrDefault();
+            Status = Challenges.Count switch
+            {
+                0 => "未在屏幕上找到 Steam 登录二维码。",
+                1 => "已识别登录请求，请读取其设备信息。",
+                _ => $"已识别 {Challenges.Count} 个登录请求，请选择一个并读取其设备信息。",
+            };
+        }
+        catch (Exception e) when (e is IOException or UnauthorizedAccessException or OperationCanceledException)
+        {
+            Failed("无法读取屏幕：", e);
+        }
+        finally
+        {
+            IsBusy = false;
+        }
+    }
+
+    /// <summary>
+    /// Asks Steam, with the saved mobile session, for the selected request's device details. They are
+    /// kept, with the challenge they belong to, only if the selection did not change meanwhile.
+    /// </summary>
+    async Task ReviewAsync()
+    {
+        if (IsBusy || SelectedChallenge is not { } challenge || !ValidateSavedSession())
+            return;
+        IsBusy = true;
+        Status = "正在读取登录请求的设备信息……";
+        try
+        {
+            accessToken = await SteamQrLoginSession.GetAccessTokenAsync(authenticator, accountService, lifetimeToken);
+            if (accessToken is null)
+            {
+                InvalidateSession(SteamQrLoginSession.SessionExpiredMessage);
+                return;
+            }
+            // The session the token came from, refreshed or not; approval checks it is still the saved one.
+            authorizedSessionData = authenticator.SessionData;
+            var info = await accountService.GetAuthSessionInfo(accessToken, challenge.ClientId).WaitAsync(lifetimeToken);
+            if (SelectedChallenge != challenge)
+            {
+                Status = "所选登录请求已更换，请重新读取设备信息。";
+                return;
+            }
+            if (info is null)
+            {
+                Status = "Steam 未找到此登录请求，它可能已过期，请刷新二维码后重新扫描。";
+                return;
+            }
+            RequestDetails = new SteamQrLoginRequestDetails(info, challenge);
+            reviewedChallenge = challenge;
+            this.RaisePropertyChanged(nameof(NeedsReview));
+            this.RaisePropertyChanged(nameof(CanApprove));
+        }
+        catch (Exception e) when (e is HttpRequestException or OperationCanceledException or InvalidProtocolBufferException)
+        {
+            Failed("无法连接 Steam：", e);
+        }
+        finally
+        {
+            IsBusy = false;
+        }
+    }
+
+    /// <summary>
+    /// Confirms the reviewed request with the authenticator's signature over the protocol version,
+    /// the request and the account, and the persistence chosen. A refusal drops the review.
+    /// </summary>
+    async Task ApproveAsync()
+    {
+        if (!CanApprove || reviewedChallenge is not { } challenge || accessToken is null)
+            return;
+        if (authorizedSessionData != authenticator.SessionData)
+        {
+            InvalidateSession(SteamQrLoginSession.SessionExpiredMessage);
+            return;
+        }
+        IsBusy = true;
+        Status = "正在确认登录……";
+        try
+        {
+            var steamId = (ulong)authenticator.SteamId64!.Value;
+            var signed = new byte[18];
+            BinaryPrimitives.WriteUInt16LittleEndian(signed, (ushort)challenge.Version);
+            BinaryPrimitives.WriteUInt64LittleEndian(signed.AsSpan(2), challenge.ClientId);
+            BinaryPrimitives.WriteUInt64LittleEndian(signed.AsSpan(10), steamId);
+            var approved = await accountService.UpdateAuthSessionWithMobileConfirmation(accessToken, new()
+            {
+                Version = challenge.Version,
+                ClientId = challenge.ClientId,
+                Steamid = steamId,
+                Signature = ByteString.CopyFrom(HMACSHA256.HashData(authenticator.SecretKey ?? [], signed)),
+                Confirm = true,
+                Persistence = PersistentLogin ? ESessionPersistence.KEsessionPersistencePersistent : ESessionPersistence.KEsessionPersistenceEphemeral,
+            }).WaitAsync(lifetimeToken);
+            if (approved)
+            {
+                IsApproved = true;
+                Status = "已确认登录，目标设备将登录 Steam。";
+                return;
+            }
+            ClearReview();
+            Status = "Steam 拒绝了此次确认，登录请求可能已过期或已处理，请重新扫描。";
+        }
+        catch (Exception e) when (e is HttpRequestException or OperationCanceledException)
+        {
+            Failed("无法连接 Steam：", e);
+        }
+        finally
+        {
+            IsBusy = false;
+        }
+    }
+
+    /// <summary>
+    /// Shows why a step failed, unless the window was closed; the review is dropped so the message shows.
+    /// </summary>
+    void Failed(string message, Exception e)
+    {
+        if (lifetimeToken.IsCancellationRequested)
+            return;
+        ClearReview();
+        Status = message + e.Message;
     }
 
     public override void OnClosing(object? sender, CancelEventArgs e)
