@@ -104,6 +104,8 @@ public sealed class AuthenticatorItemModel : ReactiveObject
         var viewModel = new SteamQrLoginPageViewModel(this);
         await AuthenticatorHomePageViewModel.ShowPageAsync(Strings.SteamQrLogin, new Views.Pages.SteamQrLoginPage { DataContext = viewModel }, window =>
         {
+            // 窗口随内容变高（可调大小的窗口在系统调整其大小后不再随内容变化）
+            window.CanResize = false;
             window.Closing += viewModel.OnClosing;
             window.Closed += (_, _) => viewModel.Dispose();
         });

@@ -222,6 +222,8 @@ public sealed partial class SteamQrLoginPageViewModel : WindowViewModel
             }
             RequestDetails = new SteamQrLoginRequestDetails(info, challenge);
             reviewedChallenge = challenge;
+            // Shown again once the review is dropped, e.g. when another request is selected.
+            Status = "读取并核对所选登录请求的设备信息后才能确认登录。";
             this.RaisePropertyChanged(nameof(NeedsReview));
             this.RaisePropertyChanged(nameof(CanApprove));
         }
