@@ -13,6 +13,16 @@ public interface ISteamAccountService
     Task<string> RefreshAccessToken(ulong steamId, string refreshToken);
 
     /// <summary>
+    /// 以移动端的访问令牌读取一个二维码登录请求的设备信息；Steam 拒绝时返回 <see langword="null"/>
+    /// </summary>
+    Task<CAuthentication_GetAuthSessionInfo_Response> GetAuthSessionInfo(string accessToken, ulong clientId);
+
+    /// <summary>
+    /// 以移动端的访问令牌与令牌的签名确认（或拒绝）一个二维码登录请求；Steam 接受时返回 <see langword="true"/>
+    /// </summary>
+    Task<bool> UpdateAuthSessionWithMobileConfirmation(string accessToken, CAuthentication_UpdateAuthSessionWithMobileConfirmation_Request request);
+
+    /// <summary>
     /// 以账号名与密码（用 Steam 的 RSA 公钥加密）登录；Steam 要求令牌或邮件验证码时向 <paramref name="getSteamGuardCode"/> 询问（返回
     /// <see langword="null"/> 即取消）。Steam 拒绝时抛出 <see cref="InvalidOperationException"/>，其消息为 Steam 给出的原因
     /// </summary>

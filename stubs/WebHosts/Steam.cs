@@ -186,6 +186,8 @@ public static partial class Steam
         app.MapPost("/IAuthenticationService/PollAuthSessionStatus/v1", async (HttpContext context) =>
         {
             var args = await ArgsAsync(context.Request);
+            if (QrSessions.TryGetValue(ulong.TryParse(args("client_id"), out var qrId) ? qrId : 0, out var qr))
+                return PollQrSession(context, args, qr);
             if (!State.AuthSessions.TryGetValue(ulong.TryParse(args("client_id"), out var id) ? id : 0, out var session) || args("request_id") != session.RequestId)
                 return Fail(context, 9, "No such login");
             if (session.NeedsCode)
