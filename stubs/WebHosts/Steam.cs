@@ -37,6 +37,7 @@ public static partial class Steam
         MapAuthenticationService(app);
         MapPhoneService(app);
         MapCommunity(app);
+        MapLoginImport(app);
         app.MapGet("/stand-in/messages", () => State.Messages.ToArray());
     }
 

@@ -14,6 +14,13 @@ public abstract class ViewModelBase : ReactiveObject, IDisposable
     /// </summary>
     protected bool Disposed { get; private set; }
 
+    /// <summary>
+    /// 离开页面（关闭它所在的窗口）时调用
+    /// </summary>
+    public virtual void Deactivation()
+    {
+    }
+
     public void Dispose()
     {
         Dispose(true);
