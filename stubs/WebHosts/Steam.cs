@@ -60,6 +60,22 @@ public static partial class Steam
     }
 
     /// <summary>
+    /// What the two-factor service tells of a new authenticator: its secrets, serial, revocation code and account.
+    /// </summary>
+    static JsonObject GuardSecrets(SteamState.Account account, SteamState.Guard guard) => new()
+    {
+        ["shared_secret"] = Convert.ToBase64String(guard.SharedSecret),
+        ["identity_secret"] = Convert.ToBase64String(guard.IdentitySecret),
+        ["secret_1"] = Convert.ToBase64String(RandomNumberGenerator.GetBytes(20)),
+        ["serial_number"] = guard.Serial,
+        ["revocation_code"] = guard.RevocationCode,
+        ["uri"] = $"otpauth://totp/Steam:{account.Name}?secret={Convert.ToHexString(guard.SharedSecret)}&issuer=Steam",
+        ["server_time"] = Now.ToUnixTimeSeconds().ToString(),
+        ["account_name"] = account.Name,
+        ["token_gid"] = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant(),
+    };
+
+    /// <summary>
     /// The account whose access token the call carries.
     /// </summary>
     static SteamState.Account? Caller(Func<string, string?> args) => State.Validate(args("access_token"), "web");
@@ -85,20 +101,10 @@ public static partial class Steam
                 return Ok(new { status = 2 });
             var guard = account.Authenticator = new(args("device_identifier") ?? "") { SmsCode = SteamState.Digits(5) };
             State.Send("SMS", account.Phone, $"Your Steam authenticator activation code is {guard.SmsCode}");
-            return Ok(new
-            {
-                status = 1,
-                shared_secret = Convert.ToBase64String(guard.SharedSecret),
-                identity_secret = Convert.ToBase64String(guard.IdentitySecret),
-                secret_1 = Convert.ToBase64String(RandomNumberGenerator.GetBytes(20)),
-                serial_number = guard.Serial,
-                revocation_code = guard.RevocationCode,
-                uri = $"otpauth://totp/Steam:{account.Name}?secret={Convert.ToHexString(guard.SharedSecret)}&issuer=Steam",
-                server_time = Now.ToUnixTimeSeconds().ToString(),
-                account_name = account.Name,
-                token_gid = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant(),
-                phone_number_hint = account.Phone[^4..],
-            });
+            var secrets = GuardSecrets(account, guard);
+            secrets["status"] = 1;
+            secrets["phone_number_hint"] = account.Phone[^4..];
+            return Ok(secrets);
         });
         app.MapPost("/ITwoFactorService/FinalizeAddAuthenticator/v1", async (HttpContext context) =>
         {

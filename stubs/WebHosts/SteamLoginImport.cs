@@ -4,7 +4,6 @@
 // code; the old one's codes stop working). The community's /my/ redirects a signed-in web session (cookie
 // steamLoginSecure = steamid||access token) to its profile, and anyone else to the login page.
 using System.Collections.Concurrent;
-using System.Security.Cryptography;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -53,24 +52,10 @@ public static partial class Steam
                 return Fail(context, 89, "Invalid SMS code");
             moveCodes.TryRemove(account.SteamId, out _);
             var guard = account.Authenticator = new("") { Active = true };
-            return Ok(new
-            {
-                success = true,
-                replacement_token = new
-                {
-                    shared_secret = Convert.ToBase64String(guard.SharedSecret),
-                    identity_secret = Convert.ToBase64String(guard.IdentitySecret),
-                    secret_1 = Convert.ToBase64String(RandomNumberGenerator.GetBytes(20)),
-                    serial_number = guard.Serial,
-                    revocation_code = guard.RevocationCode,
-                    uri = $"otpauth://totp/Steam:{account.Name}?secret={Convert.ToHexString(guard.SharedSecret)}&issuer=Steam",
-                    server_time = Now.ToUnixTimeSeconds().ToString(),
-                    account_name = account.Name,
-                    token_gid = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant(),
-                    steamguard_scheme = 2,
-                    steamid = account.SteamId.ToString(),
-                },
-            });
+            var replacement = GuardSecrets(account, guard);
+            replacement["steamguard_scheme"] = 2;
+            replacement["steamid"] = account.SteamId.ToString();
+            return Ok(new { success = true, replacement_token = replacement });
         });
         app.MapGet("/my/", (HttpRequest request) =>
         {
