@@ -47,8 +47,11 @@ public class SteamQrLoginTests
         var (home, loading) = await OpenTabAsync();
         await loading;
         await ClickMenuAsync((await ItemsAsync(home, 1))[0], "扫描屏幕二维码登录 Steam");
-        await Started.Until(() => Windows.Any(w => w.Content is Border { Child: SteamQrLoginPage }));
-        var page = (SteamQrLoginPage)((Border)Windows.Last(w => w.Content is Border { Child: SteamQrLoginPage }).Content!).Child!;
+        // This account's window, not one that an earlier test left open.
+        SteamQrLoginPage? Page() => Windows.Select(w => (w.Content as Border)?.Child).OfType<SteamQrLoginPage>()
+            .LastOrDefault(p => ((SteamQrLoginPageViewModel)p.DataContext!).AccountName == account.Name);
+        await Started.Until(() => Page() is not null);
+        var page = Page()!;
         return new(page, (SteamQrLoginPageViewModel)page.DataContext!, account, (SteamAuthenticator)home.ViewModel!.Authenticators[0].AuthData.Value);
     }
 
@@ -139,10 +142,11 @@ public class SteamQrLoginTests
     public async Task ScanningAnImageHoldingAChallengeTheStandInIssuedListsIt()
     {
         var session = await BeginAsync();
+        ScreenCaptureSettings.ScreenImagePath.Value = Screen("one.png", session);
         var opened = await OpenAsync(Session);
-        Assert.True(Button(opened.Page, "扫描屏幕二维码").IsEffectivelyEnabled);
+        Assert.True(Button(opened.Page, "扫描屏幕二维码").IsEffectivelyEnabled, $"{opened.ViewModel.Status} ({string.Join(", ", Windows.Select(w => w.Title))})");
 
-        await ScanAsync(opened, Screen("one.png", session), 1);
+        await ScanAsync(opened, ScreenCaptureSettings.ScreenImagePath.Value, 1);
         Assert.Equal((session.ClientId, 1), (opened.ViewModel.Challenges[0].ClientId, opened.ViewModel.Challenges[0].Version));
         Assert.Same(opened.ViewModel.Challenges[0], opened.ViewModel.SelectedChallenge);
         Assert.True(Button(opened.Page, "读取所选请求的设备信息").IsEffectivelyVisible);
