@@ -83,7 +83,8 @@ public sealed class GameAcceleratorService : ReactiveObject
         game.Areas ??= JsonSerializer.Deserialize(SDK.GetGameInfo(game.Model.Id), SystemTextJsonSerializerContext_XunYouSDK.Default.xunyou_get_gameinfo_resultXunYouGameInfo)
             ?.GameInfo?.Areas?.Select(a => new AcceleratorGameArea(a)).ToArray() ?? [];
         var lastArea = GameAcceleratorSettings.Current.MyGames.GetValueOrDefault(game.Model.Id)?.SelectedArea;
-        SelectedArea = game.Areas.FirstOrDefault(a => a.Model.Id == lastArea?.Id);
+        // 大区列表在本通知之后才换成该游戏的大区，换好后再选中上次加速的大区
+        Dispatcher.UIThread.Post(() => SelectedArea = game.Areas.FirstOrDefault(a => a.Model.Id == lastArea?.Id));
     }
 
     /// <summary>

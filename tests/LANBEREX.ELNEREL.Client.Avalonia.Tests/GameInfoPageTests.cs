@@ -95,6 +95,13 @@ public class GameInfoPageTests
         Assert.Equal("星际远征", (string?)game["Model"]!["game_name"]);
         Assert.Equal(("欧服", "法兰克福"), ((string?)game["SelectedArea"]!["area_name"], (string?)game["SelectedServer"]!["server_name"]));
 
+        // Back to the games and the same game again in this session: its saved area is the one selected in the list.
+        Button(page, "\uF0D5").Command!.Execute(null);
+        games.SelectedIndex = 0;
+        await Started.Until(() => areas.IsVisible && header[1].IsVisible);
+        Assert.Equal("/ 欧服", header[1].Text);
+        Assert.Equal(2, (areas.SelectedItem as AcceleratorGameArea)?.Model.Id);
+
         // After a restart the game is read back with its area, server and time, and picking it again selects its area.
         Service.SelectedGame = null;
         await Startup.Instance.InitAsync(default);

@@ -14,6 +14,7 @@ using LANBEREX.ELNEREL;
 using LANBEREX.ELNEREL.Models;
 using LANBEREX.ELNEREL.Settings;
 using LANBEREX.ELNEREL.UI;
+using LANBEREX.ELNEREL.UI.ViewModels.Abstractions;
 using LANBEREX.ELNEREL.UI.ViewModels.Pages;
 using LANBEREX.ELNEREL.UI.Views.Pages;
 using LANBEREX.ELNEREL.UI.Views.UserControls.TemplateTable;
@@ -109,6 +110,11 @@ public class ModulesSettingsPageTests
         Assert.Equal(ViewModel.Modules.Count, list.SelectedItems!.Count);
         await Click(window, list.ContainerFromIndex(0)!);
         Assert.Single(list.SelectedItems!);
+        // The hotkey still works once the user has gone to another tab and come back.
+        var tabs = window.GetVisualDescendants().OfType<FANavigationViewItem>().ToArray();
+        await Click(window, tabs.First(t => t.DataContext is TabItemViewModel { Name: "Settings" }));
+        await Click(window, tabs.First(t => t.DataContext is TabItemViewModel { Name: "SettingsModules" }));
+        await Started.Until(() => list.IsEffectivelyVisible);
         window.KeyPressQwerty(PhysicalKey.M, RawInputModifiers.Control);
         Assert.Equal(ViewModel.Modules.Count, list.SelectedItems!.Count);
         await ChooseFromContextMenu(window, list.ContainerFromIndex(0)!, Strings.SettingsModules_Enable);
@@ -171,6 +177,19 @@ public class ModulesSettingsPageTests
         expander.IsExpanded = true;
         window.UpdateLayout();
         var switches = expander.Items.OfType<FASettingsExpanderItem>().Skip(1).Select(i => (ToggleSwitch)i.Footer!).ToArray();
+
+        // The shortcut table lists the four shortcuts, one row each.
+        var table = page.GetLogicalDescendants().OfType<TemplateTableView>().Single();
+        await Click(window, (Expander)table.Parent!);
+        await Started.Until(() => table.GetRealizedContainers().Count() == 4);
+        Assert.Equal(["模块", "Ctrl+M"], table.ContainerFromIndex(0)!.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text));
+
+        // The language row switches the language there and back; the descriptions of the language and 3D rows follow.
+        var rows = expander.Items.OfType<FASettingsExpanderItem>().Take(2).ToArray();
+        ((ComboBox)rows[0].Footer!).SelectedIndex = 1;
+        Assert.Equal(["The language of the interface", "3D effects"], rows.Select(r => r.Description as string));
+        ((ComboBox)rows[0].Footer!).SelectedIndex = 0;
+        Assert.Equal(["界面显示的语言", "3D 效果"], rows.Select(r => r.Description as string));
         foreach (var toggle in switches)
             toggle.IsChecked = !toggle.IsChecked;
         Assert.Equal([true, true, false, true], switches.Select(s => s.IsChecked == true));

@@ -10,6 +10,12 @@ public sealed class SettingsPageViewModel : ViewModelBase
 {
     public static SettingsPageViewModel Instance { get; } = new();
 
+    public SettingsPageViewModel() => ResourceService.Current.Changed.Subscribe(_ =>
+    {
+        this.RaisePropertyChanged(nameof(UIExpanderItemLanguage_Description));
+        this.RaisePropertyChanged(nameof(UIExpanderItem3D_Description));
+    });
+
     public string UIExpanderItemLanguage_Description => Strings.Settings_UI_LanguageTip;
 
     public string UIExpanderItem3D_Description => Strings.SettingsModules_3DTip;

@@ -171,6 +171,8 @@ public class TemplateTableView : ItemsControl
         });
     }
 
+    protected override Type StyleKeyOverride => typeof(ItemsControl);
+
     /// <summary>
     /// 表中是程序内的快捷键（只在程序窗口中有效）
     /// </summary>
