@@ -228,26 +228,37 @@ public class ModulesSettingsPageTests
         var (window, page) = await SectionAsync(2);
         var expander = page.GetLogicalDescendants().OfType<SettingsExpanderV2>().First();
         Assert.Equal("面板系统", expander.Header);
-        expander.IsExpanded = true;
-        window.UpdateLayout();
+        await Click(window, expander, new Point(100, 20));
         var list = expander.GetLogicalDescendants().OfType<ListBoxTemplate>().Single();
         var count = expander.GetLogicalDescendants().OfType<TextBlock>().Single(t => t.Name == "BoundsIndicatorHoldButton");
         var preview = expander.Items.OfType<SettingsExpanderPath>().Single();
         var selected = ViewModel.Settings_Expander_PannelSystem_ListBox_Items.Count(p => p.IsSelected);
-        // Shown in the page, the list holds all its panels (it holds only those the page shows).
-        await Started.HitAsync(window, list);
-        await Started.Until(() => list.ContainerFromIndex(4) is not null);
+        // Expanded (its opening run), the list draws all its panels at once, even those the page does not show yet;
+        // under them, the count and the select-all button side by side.
+        for (var frame = 0; frame < 20; frame++)
+        {
+            await Task.Delay(50);
+            AvaloniaHeadlessPlatform.ForceRenderTimerTick();
+            window.UpdateLayout();
+        }
+        Assert.Equal(5, list.GetRealizedContainers().Count());
+        var footer = (Control)count.Parent!;
+        Assert.True(footer.TranslatePoint(default, list)!.Value.Y >= list.Bounds.Height);
+        Assert.True(footer.GetLogicalChildren().OfType<Button>().Single().Bounds.Left >= count.DesiredSize.Width);
 
-        // A click toggles a panel; the count and the preview (one box per shown panel) follow.
-        await Click(window, list.ContainerFromIndex(4)!);
+        // A click toggles a panel; the count and the preview (one box per shown panel) follow. (Clicked away from
+        // the middle, where the drag below presses, so that the press is not the second click of a double click.)
+        await Click(window, list.ContainerFromIndex(4)!, new Point(8, 8));
         Assert.Equal($"已选 {selected + 1} / 5", count.Text);
         Assert.Equal(selected + 1, ((GeometryGroup)preview.GeometrySource!).Children.Count);
         Assert.True(Saved()["Panels"]![4]!["IsSelected"]!.GetValue<bool>());
 
-        // Dragging reorders; dragged out of the list, a panel is no longer shown.
+        // Dragging reorders, the dragged panel still shown; dragged out of the list, a panel is no longer shown.
         var before = ViewModel.Settings_Expander_PannelSystem_ListBox_Items.Select(p => p.Name).ToArray();
         await Started.DragAsync(window, list.ContainerFromIndex(4)!, list.ContainerFromIndex(0)!);
         Assert.Equal([before[4], .. before[..4]], SavedNames("Panels"));
+        Assert.True(Saved()["Panels"]![0]!["IsSelected"]!.GetValue<bool>());
+        Assert.Equal($"已选 {selected + 1} / 5", count.Text);
         var first = await Started.HitAsync(window, list.ContainerFromIndex(0)!);
         window.MouseDown(first, MouseButton.Left);
         window.MouseMove(first + new Point(0, -300));
@@ -256,8 +267,13 @@ public class ModulesSettingsPageTests
         Assert.Equal($"已选 {selected} / 5", count.Text);
         Assert.Equal(before[4], ViewModel.Settings_Expander_PannelSystem_ListBox_Items[0].Name);
 
-        // A double tap moves the shown panels up past the hidden one before them.
-        list.ContainerFromIndex(1)!.RaiseEvent(new TappedEventArgs(InputElement.DoubleTappedEvent, null!));
+        // A double click moves the shown panels up past the hidden one before them.
+        var second = await Started.HitAsync(window, list.ContainerFromIndex(1)!);
+        for (var i = 0; i < 2; i++)
+        {
+            window.MouseDown(second, MouseButton.Left);
+            window.MouseUp(second, MouseButton.Left);
+        }
         Assert.Equal([before[0], before[1], before[4], before[2], before[3]], SavedNames("Panels"));
         Assert.Equal([true, true, false], ViewModel.Settings_Expander_PannelSystem_ListBox_Items.Take(3).Select(p => p.IsSelected));
     }

@@ -51,7 +51,6 @@ public static class DraggableOrder
         if (container is null || source.FindAncestorOfType<Button>(includeSelf: true) is { } button && container.IsVisualAncestorOf(button))
             return;
         items.SetValue(DragIndexProperty, items.IndexFromContainer(container));
-        e.Pointer.Capture(items);
     }
 
     static void OnPointerMoved(object? sender, PointerEventArgs e)
@@ -65,6 +64,8 @@ public static class DraggableOrder
         var to = target is null ? -1 : items.IndexFromContainer(target);
         if (to < 0 || to == from)
             return;
+        // 开始移动条目时才捕获指针（按下时捕获会让单击、双击落在列表而不是条目上），条目移走后拖拽仍由列表接收
+        e.Pointer.Capture(items);
         var item = list[from];
         list.RemoveAt(from);
         list.Insert(to, item);

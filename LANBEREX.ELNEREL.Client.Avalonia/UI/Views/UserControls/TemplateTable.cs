@@ -15,7 +15,7 @@ namespace LANBEREX.ELNEREL.UI.Views.UserControls.TemplateTable;
 
 /// <summary>
 /// 由模板组成的设置展开项：展开后一行为左侧模板与条目模板（条目模板中的列表没有数据源时取 <see cref="BindItems"/>），
-/// 底部模板浮在条目的底部（条目在底部留出 <see cref="bottomMargin"/> 的空白），其后是写在其中的内容
+/// 条目在底部留出 <see cref="bottomMargin"/> 的空白，其下是底部模板，再后是写在其中的内容
 /// </summary>
 public class SettingsExpanderV2 : FASettingsExpander
 {
@@ -89,7 +89,7 @@ public class SettingsExpanderV2 : FASettingsExpander
                 control.Padding = new Thickness(0, 0, 0, bottomMargin);
             row.Children.Add(item);
         }
-        var cell = new Panel { Children = { row } };
+        var cell = new StackPanel { Children = { row } };
         if (TemplateFooter?.Build(null) is { } footer)
         {
             footer.VerticalAlignment = VerticalAlignment.Bottom;
