@@ -2,6 +2,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Threading;
 using Avalonia.VisualTree;
 using FluentAvalonia.UI.Controls;
 using LANBEREX.ELNEREL;
@@ -79,6 +80,8 @@ public class GameInfoPageTests
         var accelerate = Button(page, "立即加速");
         Assert.False(accelerate.IsEffectivelyEnabled);
         games.SelectedIndex = 0;
+        // The saved area is selected by a job posted on picking the game: it runs before the area is picked.
+        Dispatcher.UIThread.RunJobs();
         await Started.Until(() => Names(areas).Length == 2);
         areas.SelectedIndex = 1;
         var before = DateTimeOffset.Now;

@@ -51,13 +51,20 @@ public class SettingsPageTests
         var (window, page) = await SettingsTabAsync();
         var box = (ComboBox)Row(page, Strings.Settings_UI_StartDefaultPage).Footer!;
         // None chosen yet: the combo shows the first tab, the page that opened.
-        Assert.Same(Tabs[0], box.SelectedItem);
+        await Started.Until(() => box.SelectedItem == Tabs[0]);
 
         var test = Tabs.Single(t => t.Name == "Test");
         box.SelectedItem = test;
         // The menu's tabs move when the language changes: the choice stays.
         UISettings.Language.Value = "en";
         UISettings.Language.Value = "zh-Hans";
+        await Started.Until(() => box.SelectedItem == test);
+        // Also while another tab is shown: back on the settings tab, the box shows the choice.
+        Started.Frame(window).Navigate(typeof(TestPage));
+        UISettings.Language.Value = "en";
+        UISettings.Language.Value = "zh-Hans";
+        Started.Frame(window).Navigate(typeof(SettingsPage));
+        Assert.Same(page, ((ScrollViewer)((SettingsPage)Started.Frame(window).Content!).Content!).Content);
         await Started.Until(() => box.SelectedItem == test);
         await Startup.Instance.InitAsync(default);
         window.SetStartDefaultPageName();

@@ -54,11 +54,15 @@ public partial class Settings_UI : UserControl
         // 选项在绑定之后才加入，此时再读一次绑定的选中项
         foreach (var box in this.GetLogicalDescendants().Select(c => (c as FASettingsExpander)?.Footer ?? c).OfType<ComboBox>())
             BindingOperations.GetBindingExpressionBase(box, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget();
-        // 菜单的标签移动（拖拽排序、切换语言）时启动页面的选择框被清空：移动后再读一次选中项
+        // 菜单的标签移动（拖拽排序、切换语言）时启动页面的选择框被清空：移动后、页面回到窗口时再读一次选中项
         var startPageBox = (ComboBox)this.GetLogicalDescendants().OfType<FASettingsExpander>().First().Footer!;
-        NotifyCollectionChangedEventHandler reread = (_, _) => Dispatcher.UIThread.Post(() =>
-            BindingOperations.GetBindingExpressionBase(startPageBox, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget());
-        AttachedToVisualTree += (_, _) => IViewModelManager.Instance.MainWindow.TabItems.CollectionChanged += reread;
+        void Reread() => BindingOperations.GetBindingExpressionBase(startPageBox, SelectingItemsControl.SelectedItemProperty)?.UpdateTarget();
+        NotifyCollectionChangedEventHandler reread = (_, _) => Dispatcher.UIThread.Post(Reread);
+        AttachedToVisualTree += (_, _) =>
+        {
+            IViewModelManager.Instance.MainWindow.TabItems.CollectionChanged += reread;
+            Reread();
+        };
         DetachedFromVisualTree += (_, _) => IViewModelManager.Instance.MainWindow.TabItems.CollectionChanged -= reread;
     }
 
