@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Globalization;
+using System.Linq;
 using A2.Libs;
 using LANBEREX.Common;
 
@@ -14,10 +15,25 @@ namespace LANBEREX.Common
 			{
 				Culture = CultureInfo.InvariantCulture,
 				DateFormatString = "dd.MM.yyyy HH:mm:ss",
-				TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Objects
+				TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Objects,
+				SerializationBinder = new KnownTypesBinder()
 			};
 			return output;
 		}
+	}
+
+	// The type names in the JSON may name only this library's classes and the generic collections of them,
+	// so the sender can't choose any other type to create.
+	public class KnownTypesBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+	{
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			var type = base.BindToType(assemblyName, typeName);
+			return IsKnown(type) ? type : throw new Newtonsoft.Json.JsonSerializationException($"Type '{typeName}' is not allowed.");
+		}
+
+		static bool IsKnown(Type type) => type.Assembly == typeof(Formats).Assembly || type.IsPrimitive || type == typeof(string)
+			|| (type.IsGenericType && type.Namespace == "System.Collections.Generic" && type.GetGenericArguments().All(IsKnown));
 	}
 
 

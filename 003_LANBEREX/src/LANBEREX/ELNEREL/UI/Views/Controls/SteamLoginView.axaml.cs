@@ -23,9 +23,15 @@ public partial class SteamLoginView : ReactiveUserControl<SteamLoginViewModel>
             [!TextBlock.TextProperty] = new Binding("Text"),
         });
 
+    /// <summary>
+    /// The account checks of the current view model; setting another one stops those of the earlier one
+    /// </summary>
+    readonly SerialDisposable webLogin = new();
+
     protected override void OnDataContextChanged(EventArgs e)
     {
         base.OnDataContextChanged(e);
+        webLogin.Disposable = null;
         if (DataContext is SteamLoginViewModel vm)
             OnWebLogin(vm);
     }
@@ -45,25 +51,24 @@ public partial class SteamLoginView : ReactiveUserControl<SteamLoginViewModel>
     private void OnWebLogin(SteamLoginViewModel vm)
     {
         // Only the two SDA upload results start the account check; every other result maps to
-        // (default, default), which the switch ignores. With SelectMany, overlapping checks are
+        // (default, default, default), which the switch ignores. With SelectMany, overlapping checks are
         // merged, so a slower earlier check can arrive after a later one.
-        vm.WhenAnyValue(v => v.Bind.Result)
-                 .SelectMany<SteamLoginResult?, (EResultType? ResultType, SteamLoginResultBindVO? BindAccount)>
+        webLogin.Disposable = vm.WhenAnyValue(v => v.Bind.Result)
+                 .SelectMany<SteamLoginResult?, (EResultType? ResultType, SteamLoginResultBindVO? BindAccount, SteamLoginResult? Result)>
                  (async value =>
                  {
                      if (value is not null &&
                           (value.ResultType is EResultType.Success_SDA_Upload or EResultType.Success_SDA_Upload_Error))
-                         return (value.ResultType, await vm.CheckSteamLogin(value.User));
-                     return (default, default);
+                         return (value.ResultType, await vm.CheckSteamLogin(value.User), value);
+                     return (default, default, default);
                  })
                  .DistinctUntilChanged()
                  .ObserveOnUIDispatcher()
                  .Subscribe(tuple =>
                  {
-                     // These are read from the current Result when the handler runs, not from the
-                     // value that started the check.
-                     var user = vm.Bind.Result?.User;
-                     var userChangeRow = vm.Bind.Result?.UserRow;
+                     // These are read from the Result that started the check, not from the current one.
+                     var user = tuple.Result?.User;
+                     var userChangeRow = tuple.Result?.UserRow;
 
                      switch (tuple.ResultType)
                      {
@@ -93,7 +98,7 @@ public partial class SteamLoginView : ReactiveUserControl<SteamLoginViewModel>
                          default:
                              break;
                      }
-                 })
-                 .AddToDispose(this);
+                 });
+        webLogin.Disposable.AddToDispose(this);
     }
 }
