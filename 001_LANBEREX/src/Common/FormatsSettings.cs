@@ -16,7 +16,7 @@ namespace LANBEREX.Common
 				Culture = CultureInfo.InvariantCulture,
 				DateFormatString = "dd.MM.yyyy HH:mm:ss",
 				TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Objects,
-				SerializationBinder = new KnownTypesBinder()
+				SerializationBinder = KnownTypesBinder.Instance
 			};
 			return output;
 		}
@@ -26,6 +26,9 @@ namespace LANBEREX.Common
 	// so the sender can't choose any other type to create.
 	public class KnownTypesBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
 	{
+		// One binder for all the settings, so the names it has resolved stay cached.
+		public static readonly KnownTypesBinder Instance = new KnownTypesBinder();
+
 		public override Type BindToType(string assemblyName, string typeName)
 		{
 			var type = base.BindToType(assemblyName, typeName);
