@@ -1,4 +1,4 @@
-#:project ../001_LANBEREX/LANBEREX.csproj
+#:project ../LANBEREX/LANBEREX.csproj
 #:property PublishAot=false
 // Builds a car-damage act through its wizard steps, round-trips it through JSON,
 // then loads one from a database-shaped row (a DataTableReader stands in for SQL Server).
