@@ -22,11 +22,11 @@ namespace LANBEREX.Classes
 		public Guid DocKey = Guid.Empty;
 		public String UserTitle = "";
 		public string UserExternalCode = "";
-		public DateTime CreationTime = A2.Libs.DateTime2.MinSystemDate;
-		public DateTime UpdateTime = A2.Libs.DateTime2.MinSystemDate;
+		public DateTime CreationTime = DateTime2.MinSystemDate;
+		public DateTime UpdateTime = DateTime2.MinSystemDate;
 		public int CurrentStepNumber = -1;
 		public int MaxStepNumber = -1;
-		public List<LANBEREX.Shared.Step> Steps = new List<LANBEREX.Shared.Step>();
+		public List<Step> Steps = new List<Step>();
 		public String Vin = "";
 		public String GosNumber = "";
 		public String AutoString = "";
@@ -49,7 +49,7 @@ namespace LANBEREX.Classes
 				Vin = reader["Vin"].ToString();
 				GosNumber = reader["GosNumber"].ToString();
 				AutoString = reader["AutoString"].ToString();
-				Steps = Newtonsoft.Json.JsonConvert.DeserializeObject<List<LANBEREX.Shared.Step>>(reader["Steps"].ToString(), LANBEREX.Common.Formats.GetJSONSettings()) ?? new List<LANBEREX.Shared.Step>();
+				Steps = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Step>>(reader["Steps"].ToString(), LANBEREX.Common.Formats.GetJSONSettings()) ?? new List<Step>();
 				_isLoaded = true;
 			}
 			catch (Exception ex)
@@ -74,7 +74,7 @@ namespace LANBEREX.Classes
 				int output = 0;
 				if (Steps != null && Steps.Count > 0)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 					if (step != null && step is Step_Body)
 					{
@@ -97,7 +97,7 @@ namespace LANBEREX.Classes
 				double output = 0;
 				if (Steps != null && Steps.Count > 0)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 					if (step != null && step is Step_Body)
 					{
@@ -115,7 +115,7 @@ namespace LANBEREX.Classes
 				double output = 0;
 				if (Steps != null && Steps.Count > 0)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 					if (step != null && step is Step_Body)
 					{
@@ -133,7 +133,7 @@ namespace LANBEREX.Classes
 				int output = 0;
 				if (Steps != null && Steps.Count > 0)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 					if (step != null && step is Step_Body)
 					{
@@ -151,7 +151,7 @@ namespace LANBEREX.Classes
 				int output = 0;
 				if (Steps != null && Steps.Count > 0)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Salon).FirstOrDefault();
 					if (step != null && step is Step_Salon)
 					{
@@ -169,7 +169,7 @@ namespace LANBEREX.Classes
 				string output = "";
 				if (Steps != null)
 				{
-					LANBEREX.Shared.Step step = null;
+					Step step = null;
 					step = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Base).FirstOrDefault();
 					if (step != null && step is Step_Base)
 					{
@@ -215,10 +215,10 @@ namespace LANBEREX.Classes
 					{
 						CurrentStepNumber = step.StepNumber;
 						setOk = true;
-						LANBEREX.Shared.Step step_Body = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
+						Step step_Body = Steps.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 						if (step_Body != null)
 						{
-							LANBEREX.Shared.Step step_BodyInfo = (step as Step_Result).OtherSteps.Values.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
+							Step step_BodyInfo = (step as Step_Result).OtherSteps.Values.Where(x => x.StepNumber == (int)Step.StepsNames.Body).FirstOrDefault();
 							if (step_BodyInfo != null)
 							{
 								foreach (var part in (step_BodyInfo as Step_Body).Parts)
