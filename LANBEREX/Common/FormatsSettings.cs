@@ -11,14 +11,13 @@ namespace LANBEREX.Common
 	{
 		public static Newtonsoft.Json.JsonSerializerSettings GetJSONSettings()
 		{
-			var output = new Newtonsoft.Json.JsonSerializerSettings()
+			return new Newtonsoft.Json.JsonSerializerSettings()
 			{
 				Culture = CultureInfo.InvariantCulture,
 				DateFormatString = "dd.MM.yyyy HH:mm:ss",
 				TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Objects,
 				SerializationBinder = KnownTypesBinder.Instance
 			};
-			return output;
 		}
 	}
 
