@@ -1,4 +1,4 @@
-#:project ../005_SystemRuntimeCompilerServices/SystemRuntimeCompilerServices.csproj
+#:project ../ReactiveProxies/ReactiveProxies.csproj
 using Foundation;
 using ObjCRuntime;
 using ReactiveUI;
