@@ -19,7 +19,7 @@ namespace System.Runtime.CompilerServices
 		/// The argument is not stored, because only the presence of the attribute and its argument
 		/// in metadata matter.
 		/// </summary>
-		public IgnoresAccessChecksToAttribute(string g)
+		public IgnoresAccessChecksToAttribute(string assemblyName)
 		{
 		}
 	}
@@ -47,7 +47,7 @@ namespace ReactiveUI
 		/// This proxy only supplies a class handle. No managed instance is built from the native
 		/// pointer here, so the result is always null.
 		/// </summary>
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
@@ -57,9 +57,9 @@ namespace ReactiveUI
 		/// Every proxy follows the same rule: set the flag to true, then return the handle of one
 		/// fixed native class name.
 		/// </summary>
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// The string must match the registered native class name exactly. Class.GetHandle
 			// returns a zero handle when no class has that name, so a rename on either side
 			// quietly breaks the lookup.
@@ -79,15 +79,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveControl");
 		}
 	}
@@ -104,15 +104,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// The "_1" suffix keeps this name apart from "ReactiveUI_ReactiveControl". Two proxies
 			// must never resolve to the same native class.
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveControl_1");
@@ -131,15 +131,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveImageView");
 		}
 	}
@@ -156,15 +156,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// Uses the "_1" suffix so it stays distinct from "ReactiveUI_ReactiveImageView".
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveImageView_1");
 		}
@@ -182,15 +182,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveSplitViewController");
 		}
 	}
@@ -207,15 +207,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// Uses the "_1" suffix so it stays distinct from
 			// "ReactiveUI_ReactiveSplitViewController".
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveSplitViewController_1");
@@ -234,15 +234,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveView");
 		}
 	}
@@ -259,15 +259,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// Uses the "_1" suffix so it stays distinct from "ReactiveUI_ReactiveView".
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveView_1");
 		}
@@ -285,15 +285,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveViewController");
 		}
 	}
@@ -310,15 +310,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// Uses the "_1" suffix so it stays distinct from "ReactiveUI_ReactiveViewController".
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveViewController_1");
 		}
@@ -336,15 +336,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ReactiveWindowController");
 		}
 	}
@@ -364,15 +364,15 @@ namespace ReactiveUI__TargetActionCommandBinder
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			// The native name joins the outer class and the nested type with underscores. A dotted
 			// managed name cannot be used here.
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_TargetActionCommandBinder_ControlDelegate");
@@ -394,15 +394,15 @@ namespace ReactiveUI
 		{		
 		}
 
-		public override NSObject CreateObject(nint g)
+		public override NSObject CreateObject(nint handle)
 		{
 			
 			return null;
 		}
 
-		public override nint GetClassHandle(ref bool g)
+		public override nint GetClassHandle(ref bool isWrapper)
 		{
-			g = true;
+			isWrapper = true;
 			return global::ObjCRuntime.Class.GetHandle(@"ReactiveUI_ViewModelViewHost");
 		}
 	}
