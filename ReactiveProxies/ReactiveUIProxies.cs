@@ -1,8 +1,4 @@
-using System.Runtime.CompilerServices;
-using global::ObjCRuntime;
 using global::Foundation;
-using ReactiveUI;
-using ReactiveUI__TargetActionCommandBinder;
 
 namespace System.Runtime.CompilerServices
 {
