@@ -16,12 +16,12 @@ public static class AvaloniaControlsInternalsWindowExtensions
     }
 
     /// <summary>
-    /// The cast reaches the TopLevel resize handling, so tests can simulate a platform resize with
+    /// Reaches the window's resize handling, so tests can simulate a platform resize with
     /// a chosen reason.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static void HandleResized_(this Window window, Size clientSize, WindowResizeReason reason)
     {
-        ((TopLevel)window).HandleResized(clientSize, reason);
+        window.HandleResized(clientSize, reason);
     }
 }
