@@ -8,14 +8,14 @@ using LANBEREX.ELNEREL.UI.ViewModels;
 
 namespace LANBEREX.ELNEREL.UI.Views.Pages;
 
-public partial class AcceleratorPage : PageBase<LANBEREX.ELNEREL.UI.ViewModels.AcceleratorPageViewModel>
+public partial class AcceleratorPage : PageBase<AcceleratorPageViewModel>
 {
     /// <summary>
     /// 由构建方法组成页面：标题，加速项目组（各组的项目树），代理设置
     /// </summary>
     public AcceleratorPage()
     {
-        System.IServiceProvider resources = new ResourceParents([this, Application.Current!]);
+        IServiceProvider resources = new ResourceParents([this, Application.Current!]);
         var rootPanel = (StackPanel)AcceleratorPageBuilders.BuildRootPanel(resources);
         var groups = new ItemsControl
         {
@@ -44,16 +44,16 @@ public partial class AcceleratorPage : PageBase<LANBEREX.ELNEREL.UI.ViewModels.A
     /// <summary>
     /// 构建方法查找静态资源之处：页面与应用程序的资源
     /// </summary>
-    sealed class ResourceParents(object[] parents) : System.IServiceProvider, IAvaloniaXamlIlParentStackProvider
+    sealed class ResourceParents(object[] parents) : IServiceProvider, IAvaloniaXamlIlParentStackProvider
     {
-        public System.Collections.Generic.IEnumerable<object> Parents => parents;
+        public IEnumerable<object> Parents => parents;
 
-        public object? GetService(System.Type serviceType) => serviceType.IsInstanceOfType(this) ? this : null;
+        public object? GetService(Type serviceType) => serviceType.IsInstanceOfType(this) ? this : null;
     }
 
     private partial class AcceleratorPageBuilders
     {
-        public static object BuildRootPanel(System.IServiceProvider serviceProvider)
+        public static object BuildRootPanel(IServiceProvider serviceProvider)
         {
             var rootPanel = new StackPanel
             {
