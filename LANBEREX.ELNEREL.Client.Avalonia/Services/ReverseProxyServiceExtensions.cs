@@ -12,9 +12,9 @@ public static class ReverseProxyServiceExtensions
     /// 获取流量统计数据
     /// </summary>
     /// <returns>流量统计数据，无数据时返回 null</returns>
-    public static FlowStatistics? GetFlowStatistics(this IReverseProxyService s)
+    public static FlowStatistics? GetFlowStatistics(this IReverseProxyService service)
     {
-        var bytes = s.GetFlowStatistics_Bytes();
+        var bytes = service.GetFlowStatistics_Bytes();
 
         // A null array means there is no data yet, so it is handed back as null rather than
         // decoded.
