@@ -10,9 +10,9 @@ namespace LANBEREX.ELNEREL.UI.Views.Pages;
 
 public partial class Settings_UI : UserControl
 {
-    private partial class XamlClosure_52
+    private partial class MenuOrderItemBuilder
     {
-        public static object Build_7(IServiceProvider serviceProvider)
+        public static object BuildItem(IServiceProvider serviceProvider)
         {
             var item = new ListBoxItem();
 

@@ -143,7 +143,7 @@ public partial class Settings_UI : UserControl
     /// </summary>
     Control BuildMenuOrderItem(TabItemViewModel tab, INameScope scope)
     {
-        var item = (ListBoxItem)XamlClosure_52.Build_7(null!);
+        var item = (ListBoxItem)MenuOrderItemBuilder.BuildItem(null!);
         var rename = new MenuItem { Command = ChangeMenuHeaderCommand, CommandParameter = tab };
         rename.Bind(MenuItem.HeaderProperty, ResourceBinding("Rename"));
         item.ContextFlyout = new MenuFlyout { Items = { rename } };
