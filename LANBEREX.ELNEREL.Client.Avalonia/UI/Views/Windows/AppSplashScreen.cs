@@ -55,7 +55,7 @@ public sealed class AppSplashScreen : IFAApplicationSplashScreen
         return Task.Run(async () =>
         {
             // 初始化图表库
-            Avalonia.Threading.Dispatcher.UIThread.Invoke(() => LiveCharts.Configure(config =>
+            Dispatcher.UIThread.Invoke(() => LiveCharts.Configure(config =>
             {
                 config.AddSkiaSharp();
                 // Registers a system typeface that can draw '汉' so chart labels in Chinese render.
@@ -66,8 +66,8 @@ public sealed class AppSplashScreen : IFAApplicationSplashScreen
                     // With the default theme and no reported system theme, neither theme is added.
                     if (isLightOrDarkTheme != null)
                     {
-                        var t = IApplication.GetAppThemeByIsLightOrDarkTheme(isLightOrDarkTheme.Value);
-                        if (t == AppTheme.Light)
+                        var theme = IApplication.GetAppThemeByIsLightOrDarkTheme(isLightOrDarkTheme.Value);
+                        if (theme == AppTheme.Light)
                             config.AddLightTheme();
                         else
                             config.AddDarkTheme();
@@ -79,21 +79,21 @@ public sealed class AppSplashScreen : IFAApplicationSplashScreen
                     config.AddDarkTheme();
             }));
 
-            var mainWindow = Avalonia.Threading.Dispatcher.UIThread.Invoke(IViewModelManager.Instance.CreateMainWindow);
+            var mainWindow = Dispatcher.UIThread.Invoke(IViewModelManager.Instance.CreateMainWindow);
 
-            var s = Startup.Instance;
+            var startup = Startup.Instance;
             // The view model is bound only after InitAsync finishes, so the main window never sees
             // uninitialized services.
-            await s.InitAsync(token);
+            await startup.InitAsync(token);
 
             // 预加载MainWindow
-            Avalonia.Threading.Dispatcher.UIThread.Invoke(() =>
+            Dispatcher.UIThread.Invoke(() =>
             {
                 mainWindow.DataContext = IViewModelManager.Instance.MainWindow;
-                s.InitSettingSubscribe();
-                if (mainWindow is MainWindow w)
+                startup.InitSettingSubscribe();
+                if (mainWindow is MainWindow window)
                 {
-                    w.SetStartDefaultPageName();
+                    window.SetStartDefaultPageName();
                 }
             });
         }, token);
