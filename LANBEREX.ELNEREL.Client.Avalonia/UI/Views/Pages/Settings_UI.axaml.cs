@@ -421,11 +421,11 @@ public partial class Settings_UI : UserControl
             Source = UISettings.WindowBackgroundMaterial,
             Mode = BindingMode.TwoWay,
         });
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.None);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Transparent);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Blur);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.AcrylicBlur);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Mica);
+        materialBox.Items.Add(WindowBackgroundMaterial.None);
+        materialBox.Items.Add(WindowBackgroundMaterial.Transparent);
+        materialBox.Items.Add(WindowBackgroundMaterial.Blur);
+        materialBox.Items.Add(WindowBackgroundMaterial.AcrylicBlur);
+        materialBox.Items.Add(WindowBackgroundMaterial.Mica);
         materialItem.ActionButton = materialBox;
         root.Children.Add(materialItem);
 
