@@ -143,7 +143,7 @@ public partial class Settings_UI : UserControl
     /// </summary>
     Control BuildMenuOrderItem(TabItemViewModel tab, INameScope scope)
     {
-        var item = (ListBoxItem)XamlClosure_52.Build_7(null!);
+        var item = (ListBoxItem)MenuOrderItemBuilder.BuildItem(null!);
         var rename = new MenuItem { Command = ChangeMenuHeaderCommand, CommandParameter = tab };
         rename.Bind(MenuItem.HeaderProperty, ResourceBinding("Rename"));
         item.ContextFlyout = new MenuFlyout { Items = { rename } };
@@ -421,11 +421,11 @@ public partial class Settings_UI : UserControl
             Source = UISettings.WindowBackgroundMaterial,
             Mode = BindingMode.TwoWay,
         });
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.None);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Transparent);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Blur);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.AcrylicBlur);
-        materialBox.Items.Add(LANBEREX.ELNEREL.Enums.WindowBackgroundMaterial.Mica);
+        materialBox.Items.Add(WindowBackgroundMaterial.None);
+        materialBox.Items.Add(WindowBackgroundMaterial.Transparent);
+        materialBox.Items.Add(WindowBackgroundMaterial.Blur);
+        materialBox.Items.Add(WindowBackgroundMaterial.AcrylicBlur);
+        materialBox.Items.Add(WindowBackgroundMaterial.Mica);
         materialItem.ActionButton = materialBox;
         root.Children.Add(materialItem);
 
