@@ -5,10 +5,10 @@ namespace LANBEREX.ELNEREL.Models;
 [MemoryPackable(SerializeLayout.Explicit)]
 public partial class PlatformSettings : BaseNotifyPropertyChanged
 {
-    string mp;
+    string platformPath;
     /// <summary>
     /// Key and order 0 fix the stored position, so renumbering breaks saved settings.
     /// </summary>
-    [Key(0), Reactive, MemoryPackOrder(0)] public string PlatformPath { get => mp; set => this.RaiseAndSetIfChanged(ref mp, value); }
+    [Key(0), Reactive, MemoryPackOrder(0)] public string PlatformPath { get => platformPath; set => this.RaiseAndSetIfChanged(ref platformPath, value); }
 }
 #pragma warning restore CS8618
