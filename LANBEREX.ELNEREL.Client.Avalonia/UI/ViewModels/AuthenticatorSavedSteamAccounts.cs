@@ -137,8 +137,7 @@ internal sealed class AuthenticatorSavedSteamAccounts :
             if (authenticator.SteamId64 is not > 0)
                 continue;
 
-            var authenticatorId = authenticator.SteamId64.Value;
-            var id = (ulong)authenticatorId;
+            var id = (ulong)authenticator.SteamId64.Value;
             var saved = FindUsableSession(entry.Id, authenticator, out var liveAuthenticator);
             if (saved is null)
                 continue;
@@ -151,12 +150,12 @@ internal sealed class AuthenticatorSavedSteamAccounts :
             var encryptedValue = sourceAuthenticator.Value;
             var access = saved.AccessToken;
             var refresh = saved.RefreshToken;
-            var save = string.IsNullOrWhiteSpace(authenticator.AccountName)
+            var displayName = string.IsNullOrWhiteSpace(authenticator.AccountName)
                 ? entry.Name
                 : authenticator.AccountName;
             // The display name falls back from AccountName to the entry name, then to "Steam".
             result.Add(new SteamSavedLoginAccount(
-                save ?? "Steam",
+                displayName ?? "Steam",
                 id,
                 async token =>
                 {
