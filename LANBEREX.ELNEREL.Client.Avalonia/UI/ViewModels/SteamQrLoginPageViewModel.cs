@@ -140,7 +140,7 @@ public sealed partial class SteamQrLoginPageViewModel : WindowViewModel
         if (HasSavedSession)
             return true;
 
-        InvalidateSession("仅已在“交易确认”中登录并保存登录状态的 Steam 令牌可使用扫码登录。请先打开此令牌的“确认交易”，登录并勾选记住登录后重试。");
+        InvalidateSession(SteamQrLoginSession.LoginRequiredMessage);
         return false;
     }
 
