@@ -28,7 +28,7 @@ public sealed partial class SteamLoginImportPageViewModel : ViewModelBase
     [Reactive] public partial int SelectIndex { get; set; } = TAB_INDEX_LOGIN;
     [Reactive] public partial SteamLoginViewModel Login { get; private set; }
 
-    WinAuth.SteamAuthenticator.EnrollState _enrollState = new WinAuth.SteamAuthenticator.EnrollState();
+    SteamAuthenticator.EnrollState _enrollState = new SteamAuthenticator.EnrollState();
 
     [Reactive]
     public partial string? PhoneCodeText { get; set; }
