@@ -10,8 +10,7 @@ public partial class SteamGuardImportPage : ReactiveUserControl<SteamGuardImport
 
         // Creates a view model only when no DataContext is set, keeping any existing one.
         if (DataContext == null) {
-            var vm = new SteamGuardImportPageViewModel();
-            DataContext = vm;
+            DataContext = new SteamGuardImportPageViewModel();
         }
     }
 }
